@@ -1,0 +1,8 @@
+namespace OneTouchDraw
+{
+    public enum massageState
+    {
+        mainPage = 0,
+        otherPage = 1,
+    }
+}
