@@ -3,7 +3,6 @@
  * CreateDatabase must run first: it creates the table and seeds the row. ReadOpenedLevels and
  * UpdateMainLevel then read or rewrite that row. Every call opens and disposes its own connection.
  */
-using Android.Provider;
 using SQLite;
 using System;
 using System.Linq;

@@ -587,11 +587,11 @@ namespace Blocks
                     {
                         if ((i + j) % 2 == 0)
                         {
-                            spriteBatch.Draw(tile, new Rectangle(left_gap + j * block_size, upper_gap + i * block_size, block_size, block_size),ColorUpdate(190,210,209));
+                            spriteBatch.Draw(tile, new Rectangle(left_gap + j * block_size, upper_gap + i * block_size, block_size, block_size),ColorUpdate(190,210,209,255));
                         }
                         else
                         {
-                            spriteBatch.Draw(tile, new Rectangle(left_gap + j * block_size, upper_gap + i * block_size, block_size, block_size), ColorUpdate(199,219,220));
+                            spriteBatch.Draw(tile, new Rectangle(left_gap + j * block_size, upper_gap + i * block_size, block_size, block_size), ColorUpdate(199,219,220,255));
                         }
                     }
                 }

@@ -12,6 +12,7 @@ using Supernova;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Particle = Roll_the_ball.Particle;
 namespace Bubbles
 {
     public class ParticleEngine : StaticThing
@@ -86,7 +87,7 @@ namespace Bubbles
         {
             for (int particle = 0; particle < particles.Count; particle++)
             {
-                particles[particle].Draw(spriteBatch);
+                particles[particle].Draw(spriteBatch, Vector2(0, 0));
             }
         }
 

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Shared;
+using SplashScreen = OneTouchDraw.SplashScreen;
 
 namespace Car_Unblock
 {
@@ -28,7 +29,7 @@ namespace Car_Unblock
 		public override void ReInitialize ()
 		{
            
-			if (!Shared.SplashScreen.isSplash) {
+			if (!SplashScreen.isSplash) {
 				AudioManager.PlayMusic ("bg", true);
 			}
 			myGestureType = GestureType.Tap | GestureType.DoubleTap | GestureType.FreeDrag | GestureType.PinchComplete;

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Shared;
+using massageState = OneTouchDraw.massageState;
 
 namespace Car_Unblock
 {

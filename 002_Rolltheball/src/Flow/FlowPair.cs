@@ -1,4 +1,4 @@
-using Flow.Shared;
+using Shared;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System;

@@ -1,5 +1,4 @@
 using Android.Gms.Ads;
-using Android.Util;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -7,7 +6,6 @@ using Shared;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Org.Json;
 using TweenAccesors;
 using TweenEngine;
 using Environment = System.Environment;

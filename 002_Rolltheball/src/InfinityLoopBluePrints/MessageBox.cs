@@ -9,6 +9,7 @@ using Microsoft.Xna.Framework.Media;
 using Shared;
 using TweenEngine;
 using TweenAccesors;
+using massageState = OneTouchDraw.massageState;
 namespace InfinityLoopBluePrints
 {
     sealed class MessageBox : GameScreen

@@ -8,6 +8,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Shared;
 using Supernova;
+using SuperNova_Particle_Effect = Move_the_box.SuperNova_Particle_Effect;
 using System.Linq;
 
 namespace Merge

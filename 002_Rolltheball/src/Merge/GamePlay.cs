@@ -9,6 +9,8 @@ using Shared;
 using TweenEngine;
 using TweenAccesors;
 using Supernova;
+using SuperNova_Particle_Effect = Move_the_box.SuperNova_Particle_Effect;
+using SplashScreen = OneTouchDraw.SplashScreen;
 
 namespace Merge
 {

@@ -794,7 +794,7 @@ namespace Move_the_box
                 if (CastlePage.GamePlayLevel == 1)
                 {
                     string text = "Swipe the blue block to right";
-                    spriteBatch.DrawString(gameFont, text, new Vector2((Shared.ScreenManager.Device_Width - 0.3f * gameFont.MeasureString(text).X) / 2f + 30, 450), Color.White, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
+                    spriteBatch.DrawString(gameFont, text, new Vector2((Device_Width - 0.3f * gameFont.MeasureString(text).X) / 2f + 30, 450), Color.White, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
 
                     spriteBatch.Draw(border, new Rectangle(162, 500, 100, 60), Color.White);
                     help_hand.Draw(spriteBatch);
@@ -802,7 +802,7 @@ namespace Move_the_box
                 else if (CastlePage.GamePlayLevel == 2)
                 {
                     string text = "Swipe the red block to left";
-                    spriteBatch.DrawString(gameFont, text, new Vector2((Shared.ScreenManager.Device_Width - 0.3f * gameFont.MeasureString(text).X) / 2f, 410), Color.White, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
+                    spriteBatch.DrawString(gameFont, text, new Vector2((Device_Width - 0.3f * gameFont.MeasureString(text).X) / 2f, 410), Color.White, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
                     spriteBatch.Draw(border, new Rectangle(167, 448, 100, 60), Color.White);
                     help_hand.Draw(spriteBatch);
                 }
@@ -932,7 +932,7 @@ namespace Move_the_box
                 msg = "Failed, Please Restart Level";
                 _scale = .4f;
             }
-            spriteBatch.DrawString(gameFont, msg, new Vector2((ScreenManager.Device_Width - _scale * gameFont.MeasureString(msg).X) / 2f, 100), tempColor, 0, new Vector2(0f, 0), _scale, SpriteEffects.None, 0);
+            spriteBatch.DrawString(gameFont, msg, new Vector2((Device_Width - _scale * gameFont.MeasureString(msg).X) / 2f, 100), tempColor, 0, new Vector2(0f, 0), _scale, SpriteEffects.None, 0);
         }
 
 

@@ -5,7 +5,6 @@
  * no connection is held between calls. CreateDatabase has to run before the others, because they
  * expect the table to exist.
  */
-using Android.Provider;
 using SQLite;
 using System;
 using System.Linq;

@@ -30,7 +30,7 @@ namespace Move_the_box
         int delayCount;
         bool isSet;
 
-        public Gems(Vector2 inCurrent, int inRowIndex, int inColIndex, int inColor, int inGemType, bool inCanDelete, bool inCanshrink, bool inCanGrow, float inScale, bool canSpecial = false)
+        public Gems(Vector2 inCurrent, int inRowIndex, int inColIndex, int inColor, int inGemType, bool inCanDelete = false, bool inCanshrink = false, bool inCanGrow = false, float inScale = 1f, bool canSpecial = false)
         {
             currentPosition = inCurrent;
             Color = inColor;

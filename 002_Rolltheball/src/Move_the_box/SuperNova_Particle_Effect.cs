@@ -4,6 +4,7 @@
  * effect stays null and every method below does nothing. Effects are kept in BreakTheBlock's
  * _supernova_particle_effects list and are updated and drawn each frame until no particles remain.
  */
+using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
@@ -21,7 +22,7 @@ using Vector2 = Microsoft.Xna.Framework.Vector2;
 
 namespace Move_the_box
 {
-    class SuperNova_Particle_Effect : StaticThing
+    public class SuperNova_Particle_Effect : StaticThing
     {
         ParticleEffect2D _particleEffect;
 
@@ -32,8 +33,13 @@ namespace Move_the_box
         /// </summary>
         bool is_emitted, is_random_color;
 
+        /// <summary>The list that holds this effect, which Update(gameTime, remove) removes it from.</summary>
+        List<SuperNova_Particle_Effect> _owner;
+        static readonly Dictionary<string, Texture2D> _frame_textures = new Dictionary<string, Texture2D>();
+
         public SuperNova_Particle_Effect(int matrix_value, int row, int col, bool auto_trigger = false)
         {
+            _owner = BreakTheBlock.Instance._supernova_particle_effects;
             var texture = BreakTheBlock.Instance.screenManager.blank;
 
             // This is the cell centre in screen pixels. For example, with leftGap 20, imageWidth
@@ -67,21 +73,49 @@ namespace Move_the_box
 
             if (matrix_value >= 1 && matrix_value <= 6)
             {
-                // Gravity (0, 10) pulls the particles downward, because screen Y grows downward.
-                _particleEffect = ParticleEffect2DFactory
-                .Initialize(20, 1000)
-                .SetMaxParticleSpeed(5.0f)
-                .SetScaleRange(new Point(8, 20))
-                .SetEmitAmount(20)
-                .SetEmissionPattern(new CircleEmissionPattern(5f))
-                .AddTexture(texture)
-                .AddModifier(new AlphaAgeTransform())
-                .AddModifier(new DirectionalPull()
-                {
-                    Gravity = new Vector2(0, 10f)
-                })
-                .Create();
+                _particleEffect = CreateBurst(texture);
             }
+        }
+
+        /// <summary>
+        /// Merge's burst where hearts merge: the named frame of the main_game sheet, tinted with the
+        /// hearts' colour, kept in Merge's particle list.
+        /// </summary>
+        public SuperNova_Particle_Effect(string frame_name, Vector2 position, Color color)
+        {
+            _owner = Merge.GamePlay.Instance._list_of_particles;
+            _emit_position = position;
+            string key = frame_name + color.PackedValue;
+            if (!_frame_textures.ContainsKey(key))
+            {
+                Rectangle source = ScreenManager._sprites[frame_name]._source;
+                var pixels = new Color[source.Width * source.Height];
+                GamesSelectScreen.Instance.sprite_sheet.GetData(0, source, pixels, 0, pixels.Length);
+                for (int i = 0; i < pixels.Length; i++)
+                    pixels[i] = new Color(pixels[i].ToVector4() * color.ToVector4());
+                var texture = new Texture2D(GamesSelectScreen.Instance.sprite_sheet.GraphicsDevice, source.Width, source.Height);
+                texture.SetData(pixels);
+                _frame_textures[key] = texture;
+            }
+            _particleEffect = CreateBurst(_frame_textures[key]);
+        }
+
+        static ParticleEffect2D CreateBurst(Texture2D texture)
+        {
+            // Gravity (0, 10) pulls the particles downward, because screen Y grows downward.
+            return ParticleEffect2DFactory
+            .Initialize(20, 1000)
+            .SetMaxParticleSpeed(5.0f)
+            .SetScaleRange(new Point(8, 20))
+            .SetEmitAmount(20)
+            .SetEmissionPattern(new CircleEmissionPattern(5f))
+            .AddTexture(texture)
+            .AddModifier(new AlphaAgeTransform())
+            .AddModifier(new DirectionalPull()
+            {
+                Gravity = new Vector2(0, 10f)
+            })
+            .Create();
         }
 
         /// <summary>
@@ -113,9 +147,10 @@ namespace Move_the_box
         }
 
         /// <summary>
-        /// Does the same one-shot emit and update, but the effect then removes itself from
-        /// _supernova_particle_effects at index remove when it finishes or has no effect. remove
-        /// must be this object's current index, and the entries after it shift down by one.
+        /// Does the same one-shot emit and update, but the effect then removes itself from the list
+        /// that holds it (_supernova_particle_effects, or Merge's _list_of_particles) at index remove
+        /// when it finishes or has no effect. remove must be this object's current index, and the
+        /// entries after it shift down by one.
         /// </summary>
         public void Update(GameTime gameTime, int remove)
         {
@@ -133,12 +168,12 @@ namespace Move_the_box
 
                 if (_particleEffect.ActiveParticleCount == 0)
                 {
-                    BreakTheBlock.Instance._supernova_particle_effects.RemoveAt(remove);
+                    _owner.RemoveAt(remove);
                 }
             }
             else
             {
-                BreakTheBlock.Instance._supernova_particle_effects.RemoveAt(remove);
+                _owner.RemoveAt(remove);
             }
         }
 

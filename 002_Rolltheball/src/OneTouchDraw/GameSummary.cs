@@ -86,7 +86,7 @@ namespace OneTouchDraw
         {
             if (isLevelComplete)
             {
-               MainPage.GetCScoreList();
+               CastlePage.ReadDatabase();
             }
             base.ReInitialize();
         }
@@ -117,7 +117,7 @@ namespace OneTouchDraw
                     spriteBatch.DrawString(gameFont, wordsList[0], Vector2((480 - HeadingTextScaling * gameFont.MeasureString(wordsList[0]).X) / 2, 250), Color.Black, 0f, new Vector2(0, 0), HeadingTextScaling, SpriteEffects.None, 0);
                     for (int i = 0; i < 3;i++)
                     {
-                        spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((Device_Width - 273) / 2, 340 + i * 85, 273, 70), 
+                        spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((Device_Width - 273) / 2, 340 + i * 85, 273, 70), 
                             ScreenManager._sprites["M3"]._source, Color.SkyBlue);
                         spriteBatch.DrawString(gameFont, wordsList[2 + i], Vector2((Device_Width - buttonTextScaling * gameFont.MeasureString(wordsList[2 + i]).X) / 2, 340 + i * 85 + (70 - buttonTextScaling * gameFont.MeasureString(wordsList[2 + i]).Y) / 2)
                         , Color.Black, 0f, new Vector2(0, 0), buttonTextScaling, SpriteEffects.None, 0);
@@ -129,7 +129,7 @@ namespace OneTouchDraw
                 spriteBatch.DrawString(gameFont, wordsList[1], Vector2((Device_Width - HeadingTextScaling * gameFont.MeasureString(wordsList[1]).X) / 2, 250), Color.Black, 0f, new Vector2(0, 0), HeadingTextScaling, SpriteEffects.None, 0);
                 for (int i = 0; i < 2; i++)
                 {
-                    spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((Device_Width - 273) / 2, 370 + i * 95, 273, 70),
+                    spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((Device_Width - 273) / 2, 370 + i * 95, 273, 70),
                         ScreenManager._sprites["M3"]._source, Color.SkyBlue);
                     spriteBatch.DrawString(gameFont, wordsList[2 + i], Vector2((Device_Width - buttonTextScaling * gameFont.MeasureString(wordsList[2 + i]).X) / 2, 370 + i * 95 + (70 - buttonTextScaling * gameFont.MeasureString(wordsList[2 + i]).Y) / 2)
                     , Color.Black, 0f, new Vector2(0, 0), buttonTextScaling, SpriteEffects.None, 0);
@@ -202,18 +202,18 @@ namespace OneTouchDraw
                     break;
 
                 case 1:
-                    GamePlay.isGameSummaryPage = false;
+                    CastlePage.isGameSummaryPage = false;
                     screenManager.setCurrentScreen(MainPage.Instance, false, false);
                     break;
 
                 case 2: //Next
-                    if (GamePlay.levelNumber == 100)
+                    if (CastlePage.GamePlayLevel == 100)
                     {
                         ShowMessageBox();
                     }
                     else
                     {
-                        GamePlay.levelNumber++;
+                        CastlePage.GamePlayLevel++;
                         screenManager.swapScreen();
                         GamePlay.Instance.ReInitialize();
                     }

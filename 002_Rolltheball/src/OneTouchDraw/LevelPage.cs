@@ -61,7 +61,7 @@ namespace OneTouchDraw
         public override void ReInitialize()
         {
             myGestureType = GestureType.Tap | GestureType.HorizontalDrag;
-            actualLevel = (MainPage.LevelNumber);
+            actualLevel = (CastlePage.LevelNumber);
             initialNumber_of_page = 0;
             gestureCounter = 0;
             currentPage = (actualLevel / (7)) + 1;
@@ -85,10 +85,10 @@ namespace OneTouchDraw
 
         public override void Draw(GameTime gameTime)
         {
-            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle(0, 0, 480, 800), ScreenManager._sprites["0"]._source, Color.White);
+            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle(0, 0, 480, 800), ScreenManager._sprites["0"]._source, Color.White);
             spriteBatch.Draw(screenManager.blank, Rectangle(0, 0, 480, 120), MainPage.Instance._colorArray[0]);
             spriteBatch.Draw(screenManager.blank, Rectangle(0, 120, 480, 10), MainPage.Instance._colorArray[1]);
-            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Vector2(240, 60), ScreenManager._sprites["M4"]._source, Color.White, 0, ScreenManager._sprites["M4"].center, 0.5f, SpriteEffects.None, 1);
+            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Vector2(240, 60), ScreenManager._sprites["M4"]._source, Color.White, 0, ScreenManager._sprites["M4"].center, 0.5f, SpriteEffects.None, 1);
             DrawLevel();
             base.Draw(gameTime);
         }
@@ -155,7 +155,7 @@ namespace OneTouchDraw
                             if (actualLevel >= number)
                             {
                                 AudioManager.PlayEffect("click");
-                                GamePlay.levelNumber = number;
+                                CastlePage.GamePlayLevel = number;
                                 screenManager.setCurrentScreen(GamePlay.Instance, false, false);
                             }
                             counter = 0;
@@ -184,7 +184,7 @@ namespace OneTouchDraw
                     {
                         if (actualLevel >= temp)
                         {
-                                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
+                                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
                                    ScreenManager._sprites["M13"]._source, Color.White * transparency);
                             spriteBatch.Draw(levels, Rectangle((int)(levelButtonPosition.X) + (button_width - 160)/2, (int)(levelButtonPosition.Y) + 30, 160, 160),
                                 ScreenManager._sprites[temp + ""]._source, Color.White * transparency);
@@ -192,13 +192,13 @@ namespace OneTouchDraw
                         spriteBatch.DrawString(gameFont, Convert.ToString(temp), new Vector2(levelButtonPosition.X + 5, levelButtonPosition.Y + 5), Color.Black * transparency, 0f, new Vector2(), 0.6f, SpriteEffects.None, 0f);
                             if (temp < actualLevel)
                             {
-                                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X) + (button_width - 30 - 5), (int)(levelButtonPosition.Y) + 5, 30, 30),
+                                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X) + (button_width - 30 - 5), (int)(levelButtonPosition.Y) + 5, 30, 30),
                                     ScreenManager._sprites["tick"]._source, Color.White * transparency);
                             }
                         }
                         else
                         {
-                                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
+                                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
                                 ScreenManager._sprites["M13"]._source, Color.White * transparency);
 
                             spriteBatch.Draw(levels, Rectangle((int)(levelButtonPosition.X) + (button_width - 160) / 2, (int)(levelButtonPosition.Y) + 30, 160, 160),
@@ -206,10 +206,10 @@ namespace OneTouchDraw
 
                             spriteBatch.DrawString(gameFont, Convert.ToString(temp), new Vector2(levelButtonPosition.X + 5, levelButtonPosition.Y + 5), Color.Black * transparency, 0f, new Vector2(), 0.6f, SpriteEffects.None, 0f);
 
-                            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
+                            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((int)(levelButtonPosition.X), (int)(levelButtonPosition.Y), button_width, button_height),
                                 ScreenManager._sprites["M13"]._source, Color.Gray * 0.5f * transparency);
 
-                            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Vector2(levelButtonPosition.X + (button_width - Shared.ScreenManager._sprites["lock"]._source.Width)/2, levelButtonPosition.Y + (button_height - ScreenManager._sprites["lock"]._source.Height)/2), Shared.ScreenManager._sprites["lock"]._source, Color.White* transparency);
+                            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Vector2(levelButtonPosition.X + (button_width - Shared.ScreenManager._sprites["lock"]._source.Width)/2, levelButtonPosition.Y + (button_height - ScreenManager._sprites["lock"]._source.Height)/2), Shared.ScreenManager._sprites["lock"]._source, Color.White* transparency);
                         }
 
                     }
@@ -219,9 +219,9 @@ namespace OneTouchDraw
             }
             if (currentPage == 20)
             {
-                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M13"]._source, Color.White * transparency);
-                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M12"]._source, Color.White * transparency);
-                spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M13"]._source, Color.Gray * 0.5f * transparency);
+                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M13"]._source, Color.White * transparency);
+                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M12"]._source, Color.White * transparency);
+                spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle(20, 580, 440, 200), ScreenManager._sprites["M13"]._source, Color.Gray * 0.5f * transparency);
                 spriteBatch.DrawString(gameFont, "Coming Soon", new Vector2((Device_Width - gameFont.MeasureString("Coming Soon").X) / 2, 580 + (200 - gameFont.MeasureString("Coming Soon").Y) / 2), Color.White * transparency);
             }
         }

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Animation2D;
 using Microsoft.Xna.Framework.Audio;
 using System.IO.IsolatedStorage;
 using SQLite;

@@ -67,11 +67,11 @@ namespace OneTouchDraw
         }
         public override void Draw(GameTime gameTime)
         {
-            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle(30, 200, 420, 400), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["MsgBx"]._source), Color.White);
-            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((Device_Width - 312) / 2 - 240 + xGap, 290, 312, 80), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["M3"]._source), Color.SkyBlue);
+            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle(30, 200, 420, 400), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["MsgBx"]._source), Color.White);
+            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((Device_Width - 312) / 2 - 240 + xGap, 290, 312, 80), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["M3"]._source), Color.SkyBlue);
             spriteBatch.DrawString(gameFont, "Resume", Vector2((Device_Width - 0.8f * gameFont.MeasureString("Resume").X) / 2 - 240 + xGap , 290 + (80 - 0.8f * gameFont.MeasureString("Resume").Y) / 2), Color.White, 0.0f, Vector2(0,0), 0.8f, Microsoft.Xna.Framework.Graphics.SpriteEffects.None, 0);
 
-            spriteBatch.Draw(MainPage.Instance.sprite_sheet, Rectangle((Device_Width - 312) / 2 + 240 -xGap, 440, 312, 80), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["M3"]._source), Color.SkyBlue);
+            spriteBatch.Draw(GamePlay.Instance.sprite_sheet, Rectangle((Device_Width - 312) / 2 + 240 -xGap, 440, 312, 80), new Microsoft.Xna.Framework.Rectangle?(ScreenManager._sprites["M3"]._source), Color.SkyBlue);
             spriteBatch.DrawString(gameFont, "Home", Vector2((Device_Width - 0.8f * gameFont.MeasureString("Home").X) / 2 + 240 -xGap, 440 + (80 - 0.8f * gameFont.MeasureString("Home").Y) / 2), Color.White, 0.0f, Vector2(0,0), 0.8f, Microsoft.Xna.Framework.Graphics.SpriteEffects.None, 0);
             
             base.Draw(gameTime);
@@ -79,7 +79,7 @@ namespace OneTouchDraw
 
         public override void Update(GameTime gameTime)
         {
-            MouseState = Mouse.GetState();
+            ScreenManager.mouseState1 = Mouse.GetState();
             if (isclicked)
             {
                 if (xGap - 30 > -120)
@@ -153,7 +153,7 @@ namespace OneTouchDraw
             switch (updationValue)
             {
                 case 0:
-                    if (GamePlay.isGameSummaryPage == true)
+                    if (CastlePage.isGameSummaryPage == true)
                     {
                         screenManager.swapScreen();
                         screenManager.setCurrentScreen(GameSummary.Instance, true, false);

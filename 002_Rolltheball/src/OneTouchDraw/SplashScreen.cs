@@ -51,7 +51,7 @@ namespace OneTouchDraw
             base.Draw(gameTime);
         }
 
-        int progressvalue = 0;
+        internal static int progressvalue = 0;
         public static bool isSplash = false;
         public override void Update(GameTime gameTime)
         {
@@ -64,7 +64,7 @@ namespace OneTouchDraw
             else
             {
                 isSplash = true;
-                GamePlay.levelNumber = 1;
+                CastlePage.GamePlayLevel = 1;
                 screenManager.setCurrentScreen(GamePlay.Instance, false, false);
                 progressvalue = 0;
             }

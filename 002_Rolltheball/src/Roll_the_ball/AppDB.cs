@@ -1,13 +1,10 @@
 using Android.App;
 using Android.Content;
-using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Android.Util;
 using Android.Views;
 using Android.Widget;
 using SQLite;
-using Android.Graphics.Drawables;
 using Microsoft.Xna.Framework;
 
 namespace Roll_the_ball

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using Roll_the_ball.Shared;
-using Roll_the_ball.Shared.Helpers;
+using Shared;
+using Shared.Helpers;
 using TweenAccesors;
 using TweenEngine;
 

@@ -1,7 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
-using Roll_the_ball.Shared;
-using Roll_the_ball.Shared.Helpers;
+using Shared;
+using Shared.Helpers;
 
 namespace Roll_the_ball
 {

@@ -1,11 +1,11 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using Roll_the_ball.TweenAccesors;
+using TweenAccesors;
 using System;
 using System.Collections.Generic;
 using TweenEngine;
-using Roll_the_ball.Shared;
+using Shared;
 
 namespace Roll_the_ball
 {

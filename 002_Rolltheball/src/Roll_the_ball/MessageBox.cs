@@ -6,6 +6,7 @@ using Shared.Helpers;
 using TweenEngine;
 using Microsoft.Xna.Framework.Media;
 using Shared;
+using massageState = OneTouchDraw.massageState;
 
 namespace Roll_the_ball
 {

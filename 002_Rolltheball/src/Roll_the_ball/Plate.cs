@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Shared;
+using static Shared.GameScreen;
 
 namespace Roll_the_ball
 {

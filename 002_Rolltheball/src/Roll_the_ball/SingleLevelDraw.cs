@@ -7,6 +7,7 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using System.IO;
 using Shared;
+using SplashScreen = OneTouchDraw.SplashScreen;
 using MonoGame.Extended;
 using MonoGame.Extended.BitmapFonts;
 

@@ -10,7 +10,6 @@ using System.Collections.ObjectModel;
 using SQLite;
 using System.Linq;
 using System.IO;
-using Microsoft.Xna.Framework.Storage;
 #endregion
 
 #region Roll_the_ball_2

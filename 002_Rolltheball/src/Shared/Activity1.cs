@@ -18,7 +18,6 @@ using Android.Gms.Ads;
 using Android.Content;
 using Java.Lang;
 using Uri = Android.Net.Uri;
-using Android.Util;
 using Com.Unity3d.Ads;
 using Analytics;
 

@@ -2,19 +2,13 @@ using System;
 using Android.Gms.Ads;
 using Android.Gms.Ads.Reward;
 using Android.Widget;
-using Android.Gms.Ads.Doubleclick;
 using Android.App;
 using Android.OS;
 using Uri = Android.Net.Uri;
 using Android.Views;
 using Android.Runtime;
-using Android.Graphics;
-using Android.Media;
 using Android.Content;
-using Android.Gms.Ads.Formats;
 using Com.Unity3d.Ads;
-using Android.Util;
-using Com.Unity3d.Ads.Metadata;
 using Analytics;
 
 namespace Shared
@@ -67,9 +61,9 @@ namespace Shared
                 banner_listener = new AdMobBannerlistener();
                 mAdView.AdListener = banner_listener;
 
-                var adRequestBuilder = new AdRequest.Builder().AddTestDevice(test_device_id);
+                var adRequestBuilder = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(test_device_id);
 
-                AdRequest adRequest = adRequestBuilder.Build();
+                Android.Gms.Ads.AdRequest adRequest = adRequestBuilder.Build();
                 mAdView.LoadAd(adRequest);
 
                 layoutBanner = new LinearLayout(activity);
@@ -105,7 +99,7 @@ namespace Shared
         {
             if (!mInterstitialAd.IsLoaded)
             {
-                var adRequestBuilder = new AdRequest.Builder().AddTestDevice(test_device_id);
+                var adRequestBuilder = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(test_device_id);
                 mInterstitialAd.LoadAd(adRequestBuilder.Build());
             }
         }
@@ -159,7 +153,7 @@ namespace Shared
         {
             if (!reward.IsLoaded)
             {
-                var adRequestBuilder = new AdRequest.Builder().AddTestDevice(test_device_id);
+                var adRequestBuilder = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(test_device_id);
                 reward.LoadAd(rewarded_videoID, adRequestBuilder.Build());
             }
         }

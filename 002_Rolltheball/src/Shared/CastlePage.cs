@@ -131,7 +131,7 @@ namespace Shared
 					{
 						for (int i = 0; i < this.package_names.Count; i++)
 						{
-							if (this.screenManager.checkPoints(this.Rectangle((this.Device_Width - 369) / 2, 120 + i * 125 + (int)this.gesture_y, 369, 117)) && CastlePage.LevelNumber > i * 50)
+							if (this.screenManager.checkPoints(this.Rectangle((Device_Width - 369) / 2, 120 + i * 125 + (int)this.gesture_y, 369, 117)) && CastlePage.LevelNumber > i * 50)
 							{
 								this.screenManager.Click();
 								this.clicked_button_number = i;
@@ -171,7 +171,7 @@ namespace Shared
 
 		public override void Draw(GameTime gameTime)
 		{
-			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 0, this.Device_Width, this.Device_Height), this.ColorUpdate(248, 249, 205, 255));
+			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 0, Device_Width, Device_Height), this.ColorUpdate(248, 249, 205, 255));
 			float num = this.gesture_y;
 			Texture2D sprite_sheet = GamesSelectScreen.Instance.sprite_sheet;
 			for (int i = 0; i < this.package_names.Count; i++)
@@ -180,44 +180,44 @@ namespace Shared
 				{
 					if (i == this.clicked_button_number)
 					{
-						this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2 + 184), (float)(120 + i * 125) + num + 58f), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i], 0f, ScreenManager._sprites["castle_button"].center, this.clicked_button.GetScale(), SpriteEffects.None, 0f);
-						this.spriteBatch.DrawString(GameScreen.gameFont, this.package_names[i], this.Vector2((float)((this.Device_Width - 369) / 2) + (369f - (0.5f + (this.clicked_button.GetScale().X - 1f)) * GameScreen.gameFont.MeasureString(this.package_names[i]).X) / 2f, (float)(120 + i * 125) + (117f - (0.5f + (this.clicked_button.GetScale().X - 1f)) * GameScreen.gameFont.MeasureString(this.package_names[i]).Y) / 2f + num), Color.White, 0f, this.Vector2(0f, 0f), 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
+						this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2 + 184), (float)(120 + i * 125) + num + 58f), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i], 0f, ScreenManager._sprites["castle_button"].center, this.clicked_button.GetScale(), SpriteEffects.None, 0f);
+						this.spriteBatch.DrawString(GameScreen.gameFont, this.package_names[i], this.Vector2((float)((Device_Width - 369) / 2) + (369f - (0.5f + (this.clicked_button.GetScale().X - 1f)) * GameScreen.gameFont.MeasureString(this.package_names[i]).X) / 2f, (float)(120 + i * 125) + (117f - (0.5f + (this.clicked_button.GetScale().X - 1f)) * GameScreen.gameFont.MeasureString(this.package_names[i]).Y) / 2f + num), Color.White, 0f, this.Vector2(0f, 0f), 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
 						if (CastlePage.LevelNumber > (i + 1) * 50)
 						{
-							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["medal"]._source), Color.White, 0f, ScreenManager._sprites["medal"].center, 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
+							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["medal"]._source), Color.White, 0f, ScreenManager._sprites["medal"].center, 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
 						}
 						else
 						{
-							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["blank_medal"]._source), Color.White, 0f, this.Vector2(53f, 56f), 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
+							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["blank_medal"]._source), Color.White, 0f, this.Vector2(53f, 56f), 0.5f + (this.clicked_button.GetScale().X - 1f), SpriteEffects.None, 0f);
 						}
 					}
 					else
 					{
-						this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2), (float)(120 + i * 125) + num), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i]);
-						this.spriteBatch.DrawString(GameScreen.gameFont, this.package_names[i], this.Vector2((float)((this.Device_Width - 369) / 2) + (369f - 0.5f * GameScreen.gameFont.MeasureString(this.package_names[i]).X) / 2f, (float)(120 + i * 125) + (117f - 0.5f * GameScreen.gameFont.MeasureString(this.package_names[i]).Y) / 2f + num), Color.White, 0f, this.Vector2(0f, 0f), 0.5f, SpriteEffects.None, 0f);
+						this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2), (float)(120 + i * 125) + num), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i]);
+						this.spriteBatch.DrawString(GameScreen.gameFont, this.package_names[i], this.Vector2((float)((Device_Width - 369) / 2) + (369f - 0.5f * GameScreen.gameFont.MeasureString(this.package_names[i]).X) / 2f, (float)(120 + i * 125) + (117f - 0.5f * GameScreen.gameFont.MeasureString(this.package_names[i]).Y) / 2f + num), Color.White, 0f, this.Vector2(0f, 0f), 0.5f, SpriteEffects.None, 0f);
 						if (CastlePage.LevelNumber > (i + 1) * 50)
 						{
-							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["medal"]._source), Color.White, 0f, ScreenManager._sprites["medal"].center, 0.5f, SpriteEffects.None, 0f);
+							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["medal"]._source), Color.White, 0f, ScreenManager._sprites["medal"].center, 0.5f, SpriteEffects.None, 0f);
 						}
 						else
 						{
-							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["blank_medal"]._source), Color.White, 0f, this.Vector2(53f, 56f), 0.5f, SpriteEffects.None, 0f);
+							this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2 + 53), (float)(175 + i * 125) + num), new Rectangle?(ScreenManager._sprites["blank_medal"]._source), Color.White, 0f, this.Vector2(53f, 56f), 0.5f, SpriteEffects.None, 0f);
 						}
 					}
 				}
 				else
 				{
-					this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((this.Device_Width - 369) / 2), (float)(120 + i * 125) + num), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i]);
-					this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)(this.Device_Width / 2 + 80), (float)(170 + i * 125) + num), new Rectangle?(ScreenManager._sprites["lock"]._source), Color.White, 0f, ScreenManager._sprites["lock"].center, 0.5f, SpriteEffects.None, 0f);
-					this.spriteBatch.DrawString(GameScreen.gameFont, "Locked", this.Vector2((float)((this.Device_Width - 369) / 2 + 80), (float)(150 + i * 125) + num), Color.White, 0f, this.Vector2(0f, 0f), 0.6f, SpriteEffects.None, 0f);
+					this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)((Device_Width - 369) / 2), (float)(120 + i * 125) + num), new Rectangle?(ScreenManager._sprites["castle_button"]._source), this.colors[i]);
+					this.spriteBatch.Draw(sprite_sheet, this.Vector2((float)(Device_Width / 2 + 80), (float)(170 + i * 125) + num), new Rectangle?(ScreenManager._sprites["lock"]._source), Color.White, 0f, ScreenManager._sprites["lock"].center, 0.5f, SpriteEffects.None, 0f);
+					this.spriteBatch.DrawString(GameScreen.gameFont, "Locked", this.Vector2((float)((Device_Width - 369) / 2 + 80), (float)(150 + i * 125) + num), Color.White, 0f, this.Vector2(0f, 0f), 0.6f, SpriteEffects.None, 0f);
 				}
 			}
-			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 0, this.Device_Width, 100), this.ColorUpdate(92, 201, 229, 255));
+			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 0, Device_Width, 100), this.ColorUpdate(92, 201, 229, 255));
 			string text = GamesSelectScreen.Instance._game_buttons[LoadingScreen.game_index].Game_Name;
-			this.spriteBatch.DrawString(GameScreen.gameFont, text, this.Vector2(((float)this.Device_Width - 0.6f * GameScreen.gameFont.MeasureString(text).X) / 2f, 30f), Color.White, 0f, this.Vector2(0f, 0f), 0.6f, SpriteEffects.None, 0f);
-			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 720, this.Device_Width, 80), this.ColorUpdate(255, 233, 217, 255));
+			this.spriteBatch.DrawString(GameScreen.gameFont, text, this.Vector2(((float)Device_Width - 0.6f * GameScreen.gameFont.MeasureString(text).X) / 2f, 30f), Color.White, 0f, this.Vector2(0f, 0f), 0.6f, SpriteEffects.None, 0f);
+			this.spriteBatch.Draw(this.screenManager.blank, this.Rectangle(0, 720, Device_Width, 80), this.ColorUpdate(255, 233, 217, 255));
 			text = "Enjoy Puzzles Everyday";
-			this.spriteBatch.DrawString(GameScreen.gameFont, text, this.Vector2(((float)this.Device_Width - 0.5f * GameScreen.gameFont.MeasureString(text).X) / 2f, 745f), Color.Gray, 0f, this.Vector2(0f, 0f), 0.5f, SpriteEffects.None, 0f);
+			this.spriteBatch.DrawString(GameScreen.gameFont, text, this.Vector2(((float)Device_Width - 0.5f * GameScreen.gameFont.MeasureString(text).X) / 2f, 745f), Color.Gray, 0f, this.Vector2(0f, 0f), 0.5f, SpriteEffects.None, 0f);
 			if (this.clicked_button_number == 900)
 			{
 				this.spriteBatch.Draw(GamesSelectScreen.Instance.sprite_sheet, this.Vector2(55f, 57f), new Rectangle?(ScreenManager._sprites["back_button"]._source), Color.White, 0f, ScreenManager._sprites["back_button"].center, this.clicked_button.GetScale(), SpriteEffects.None, 0f);

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using TweenEngine;
-using static TweenAccesors;
+using TweenAccesors;
 using System.Runtime.CompilerServices;
 
 namespace Shared
@@ -165,7 +165,7 @@ namespace Shared
             spriteBatch.Draw(sheet, new Vector2(380, 346) + tween.Location, ScreenManager._sprites["gift_box"]._source, Color.White, 0, ScreenManager._sprites["gift_box"].center, 0.65f, SpriteEffects.None, 0);
 
             String rank = screenManager.shared_values["rank"];
-            spriteBatch.DrawString(gameFont, rank, new Vector2(60 + (71.5f - 0.4f * gameFont.MeasureString(rank).X) / 2.0f, 332) + tween.Location, Color.White, 0, Vector2.Zero, 0.4f, SpriteEffects.None, 0);
+            spriteBatch.DrawString(gameFont, rank, new Vector2(60 + (71.5f - 0.4f * gameFont.MeasureString(rank).X) / 2.0f, 332) + tween.Location, Color.White, 0, Microsoft.Xna.Framework.Vector2.Zero, 0.4f, SpriteEffects.None, 0);
 
             for (int index = 0; index < 2; index++)
             {
@@ -178,10 +178,10 @@ namespace Shared
                 spriteBatch.Draw(gift_open._image, gift_open.getPosition(), gift_open.getSource(), gift_open.getColor(), gift_open.getAngle() + MathHelper.ToRadians(gift_open.getRotation()), gift_open.getCenter(), gift_open.getScale(), SpriteEffects.None, 0);
 
                 int coins = Convert.ToInt32(screenManager.shared_values["rank"]) < 10 ? Convert.ToInt32(screenManager.shared_values["rank"]) : 10;
-                spriteBatch.DrawString(gameFont, coins + " Coins", new Vector2((Device_Width - (0.5f * gameFont.MeasureString(coins + " Coins").X)) / 2, 470), Color.White, 0, Vector2.Zero, 0.5f, SpriteEffects.None, 0);
+                spriteBatch.DrawString(gameFont, coins + " Coins", new Vector2((Device_Width - (0.5f * gameFont.MeasureString(coins + " Coins").X)) / 2, 470), Color.White, 0, Microsoft.Xna.Framework.Vector2.Zero, 0.5f, SpriteEffects.None, 0);
                 spriteBatch.Draw(screenManager.blank, new Rectangle((Device_Width - 200) / 2 - 4, 546, 208, 78), Color.Gray);
                 spriteBatch.Draw(screenManager.blank, new Rectangle((Device_Width - 200) / 2, 550, 200, 70), Color.White);
-                spriteBatch.DrawString(gameFont, "Get Reward", new Vector2((Device_Width - (0.5f * gameFont.MeasureString("Get Reward").X)) / 2, 570), Color.DeepSkyBlue, 0, Vector2.Zero, 0.5f, SpriteEffects.None, 0);
+                spriteBatch.DrawString(gameFont, "Get Reward", new Vector2((Device_Width - (0.5f * gameFont.MeasureString("Get Reward").X)) / 2, 570), Color.DeepSkyBlue, 0, Microsoft.Xna.Framework.Vector2.Zero, 0.5f, SpriteEffects.None, 0);
             }
             base.Draw(gameTime);
         }

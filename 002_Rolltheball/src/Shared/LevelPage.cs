@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using System.Runtime.CompilerServices;
 using TweenEngine;
-using static TweenAccesors;
+using TweenAccesors;
 
 namespace Shared
 {
@@ -159,11 +159,11 @@ namespace Shared
 
             spriteBatch.Draw(screenManager.blank, new Rectangle(0, 0, Device_Width, 100), ColorUpdate(92, 201, 229, 255));
             String name = CastlePage.Instance.package_names[select_castle];
-            spriteBatch.DrawString(gameFont, name, new Vector2((Device_Width - (0.8f * gameFont.MeasureString(name).X)) / 2, 25), Color.White, 0, Vector2.Zero, 0.8f, SpriteEffects.None, 0);
+            spriteBatch.DrawString(gameFont, name, new Vector2((Device_Width - (0.8f * gameFont.MeasureString(name).X)) / 2, 25), Color.White, 0, Microsoft.Xna.Framework.Vector2.Zero, 0.8f, SpriteEffects.None, 0);
 
             spriteBatch.Draw(screenManager.blank, new Rectangle(0, 720, Device_Width, 80), ColorUpdate(255, 233, 217, 255));
             name = "Enjoy Puzzles Everyday";
-            spriteBatch.DrawString(gameFont, name, new Vector2((Device_Width - (0.5f * gameFont.MeasureString(name).X)) / 2, 745), Color.Gray, 0, Vector2.Zero, 0.5f, SpriteEffects.None, 0);
+            spriteBatch.DrawString(gameFont, name, new Vector2((Device_Width - (0.5f * gameFont.MeasureString(name).X)) / 2, 745), Color.Gray, 0, Microsoft.Xna.Framework.Vector2.Zero, 0.5f, SpriteEffects.None, 0);
 
             if(clicked_button_number == 900)
                 spriteBatch.Draw(GamesSelectScreen.Instance.sprite_sheet, new Vector2(55, 57), ScreenManager._sprites["back_button"]._source, Color.White, 0, ScreenManager._sprites["back_button"].center, clicked_button.GetScale(), SpriteEffects.None, 0);
@@ -198,7 +198,7 @@ namespace Shared
                             spriteBatch.Draw(sheet, levelButtonPosition + new Vector2(65, 10), ScreenManager._sprites["new"]._source, Color.White, MathHelper.ToRadians(10), ScreenManager._sprites["new"].center, clicked_button.GetScale(), SpriteEffects.None, 0);
                         }
                         float tmp = Text_Scaling + (clicked_button.GetScale().X - 0.5f);
-                        spriteBatch.DrawString(gameFont, temp.ToString(), new Vector2(levelButtonPosition.X + ((button_width - tmp * gameFont.MeasureString("" + temp).X) / 2), levelButtonPosition.Y + ((button_height - tmp * gameFont.MeasureString("" + temp).Y) / 2)), Color.White, 0, Vector2.Zero, tmp, SpriteEffects.None, 0);
+                        spriteBatch.DrawString(gameFont, temp.ToString(), new Vector2(levelButtonPosition.X + ((button_width - tmp * gameFont.MeasureString("" + temp).X) / 2), levelButtonPosition.Y + ((button_height - tmp * gameFont.MeasureString("" + temp).Y) / 2)), Color.White, 0, Microsoft.Xna.Framework.Vector2.Zero, tmp, SpriteEffects.None, 0);
                     }
                     else
                     {
@@ -211,7 +211,7 @@ namespace Shared
                         }
                         else
                             spriteBatch.Draw(sheet, new Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), ScreenManager._sprites["level_button2"]._source, Color.Gray);
-                        spriteBatch.DrawString(gameFont, temp.ToString(), new Vector2(levelButtonPosition.X + ((button_width - Text_Scaling * gameFont.MeasureString("" + temp).X) / 2), levelButtonPosition.Y + ((button_height - Text_Scaling * gameFont.MeasureString("" + temp).Y) / 2)), Color.White, 0, Vector2.Zero, Text_Scaling, SpriteEffects.None, 0);
+                        spriteBatch.DrawString(gameFont, temp.ToString(), new Vector2(levelButtonPosition.X + ((button_width - Text_Scaling * gameFont.MeasureString("" + temp).X) / 2), levelButtonPosition.Y + ((button_height - Text_Scaling * gameFont.MeasureString("" + temp).Y) / 2)), Color.White, 0, Microsoft.Xna.Framework.Vector2.Zero, Text_Scaling, SpriteEffects.None, 0);
                     }
                 }
             }

@@ -27,6 +27,7 @@ namespace Shared
     using Spine;
     using Microsoft.Xna.Framework.Audio;
     using Roll_the_ball;
+    using SplashScreen = OneTouchDraw.SplashScreen;
 
     public class ScreenManager : DrawableGameComponent
     {
@@ -52,6 +53,14 @@ namespace Shared
         {
             Google,
             Unity
+        }
+
+        /// <summary>Indexes of settingArray.</summary>
+        public enum SettingParameter
+        {
+            sound,
+            music,
+            feedback
         }
 
         public static ScreenManager.Language language = ScreenManager.Language.English;

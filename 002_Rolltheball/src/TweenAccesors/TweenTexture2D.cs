@@ -12,8 +12,27 @@ using TweenEngine;
 
 namespace TweenAccesors
 {
+	/// <summary>SpriteAccessor's tween types, by name.</summary>
+	public enum Tween_SourceType
+	{
+		Position = SpriteAccessor.POS_XY,
+		Scale = SpriteAccessor.SCALE_XY,
+		Rotation = SpriteAccessor.ROTATION,
+		Transparency = SpriteAccessor.TRANSPARENCY
+	}
+
 	public class TweenTexture2D : Sprite, IBaseAcessor
 	{
+		public const int POSITION = SpriteAccessor.POS_XY;
+		public const int SCALE = SpriteAccessor.SCALE_XY;
+
+		public enum texture_accessor
+		{
+			SCALE = SpriteAccessor.SCALE_XY,
+			ROTATION = SpriteAccessor.ROTATION,
+			TRANSPARENCY = SpriteAccessor.TRANSPARENCY
+		}
+
 		public float _final_scale; 
 		
 		/// <summary>

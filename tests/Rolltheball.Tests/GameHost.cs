@@ -1,0 +1,64 @@
+/*
+ * Starts the program once for all tests, as Android does (the activity marked MainLauncher), on a
+ * thread of its own under the test run's X display, and runs test code on the game's thread between
+ * its frames. The databases start empty: the tests run in the output folder, where the game keeps them.
+ */
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+using Microsoft.Xna.Framework;
+using Shared;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Rolltheball.Tests
+{
+    static class GameHost
+    {
+        static GameHost()
+        {
+            foreach (string file in Directory.GetFiles(".", "*.sqlite"))
+                File.Delete(file);
+            new Thread(() => Android.App.Activity.Launch(new Activity1())) { IsBackground = true }.Start();
+            WaitFor(() => ScreenManager.updateableGameScreen == GamesSelectScreen.Instance);
+        }
+
+        /// <summary>Runs the function on the game's thread and returns its result.</summary>
+        public static T Run<T>(Func<T> function)
+        {
+            var result = new TaskCompletionSource<T>();
+            DeviceInput.Post(() =>
+            {
+                try { result.SetResult(function()); }
+                catch (Exception e) { result.SetException(e); }
+            });
+            if (!result.Task.Wait(TimeSpan.FromSeconds(30)))
+                throw new TimeoutException("the game did not run the step");
+            return result.Task.Result;
+        }
+
+        public static void Run(Action action)
+        {
+            Run(() => { action(); return true; });
+        }
+
+        /// <summary>Waits, while the game runs its frames, until the condition holds on the game's thread.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!(DeviceInputReady() && Run(condition)))
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("the game never reached the expected state");
+                Thread.Sleep(50);
+            }
+        }
+
+        static bool DeviceInputReady()
+        {
+            return ScreenManager._instance != null && ScreenManager.updateableGameScreen != null;
+        }
+    }
+}
