@@ -55,8 +55,6 @@ namespace Microsoft.Xna.Framework
 
         DeviceInput(Game game) : base(game)
         {
-            TouchPanel.EnableMouseTouchPoint = true;
-            TouchPanel.EnableMouseGestures = true;
             // 1 = game controller, 6 axes, 15 buttons, no hats: button 4 is Back.
             pad = SDL_JoystickOpen(SDL_JoystickAttachVirtual(1, 6, 15, 0));
         }
@@ -102,7 +100,8 @@ namespace Microsoft.Xna.Framework
             if (pressed || wasPressed)
             {
                 var state = !wasPressed ? TouchLocationState.Pressed : pressed ? TouchLocationState.Moved : TouchLocationState.Released;
-                addTouchEvent.Invoke(null, new object[] { 1, state, new Vector2(x, y), true });
+                // A finger on the screen, not a mouse: each press is a new touch, as on Android.
+                addTouchEvent.Invoke(null, new object[] { 1, state, new Vector2(x, y), false });
             }
             wasPressed = pressed;
 

@@ -44,6 +44,18 @@ namespace Rolltheball.Tests
             Run(() => { action(); return true; });
         }
 
+        /// <summary>Picks the card of the game on the game list and waits until its loading is done.</summary>
+        public static void OpenGame(int gameIndex)
+        {
+            Run(() =>
+            {
+                ScreenManager._instance.Go_to_game_select_screen();
+                LoadingScreen.game_index = gameIndex;
+                ScreenManager._instance.setCurrentScreen(LoadingScreen.Instance);
+            });
+            WaitFor(() => ScreenManager.updateableGameScreen != LoadingScreen.Instance);
+        }
+
         /// <summary>Waits, while the game runs its frames, until the condition holds on the game's thread.</summary>
         public static void WaitFor(Func<bool> condition, int seconds = 30)
         {
