@@ -44,6 +44,17 @@ namespace Rolltheball.Tests
             Run(() => { action(); return true; });
         }
 
+        /// <summary>Runs a task of the shared buttons (CustomButton's task numbers), as a tap on that button ends.</summary>
+        public static void RunTask(int task)
+        {
+            Run(() =>
+            {
+                var button = new CustomButton("", 0f);
+                button.Click(task, true, false);
+                button.Update();
+            });
+        }
+
         /// <summary>Picks the card of the game on the game list and waits until its loading is done.</summary>
         public static void OpenGame(int gameIndex)
         {
