@@ -5,9 +5,11 @@
  */
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
 using Shared;
 using Xunit;
 
@@ -42,6 +44,28 @@ namespace Rolltheball.Tests
         public static void Run(Action action)
         {
             Run(() => { action(); return true; });
+        }
+
+        static readonly MethodInfo addTouchEvent = typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic,
+            null, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2), typeof(bool) }, null);
+
+        /// <summary>
+        /// A finger on the 480x800 screen (the test window is that size): pressed at the first point,
+        /// moved through the others, lifted at the last, with a frame of the game after each step.
+        /// </summary>
+        public static void Swipe(params int[] points)
+        {
+            for (int i = 0; i < points.Length; i += 2)
+            {
+                Touch(i == 0 ? TouchLocationState.Pressed : TouchLocationState.Moved, points[i], points[i + 1]);
+            }
+            Touch(TouchLocationState.Released, points[points.Length - 2], points[points.Length - 1]);
+        }
+
+        static void Touch(TouchLocationState state, int x, int y)
+        {
+            Run(() => addTouchEvent.Invoke(null, new object[] { 1, state, new Vector2(x, y), false }));
+            Run(() => { });
         }
 
         /// <summary>Runs a task of the shared buttons (CustomButton's task numbers), as a tap on that button ends.</summary>
