@@ -33,7 +33,16 @@ public static class VersionServer
             {
                 while (true)
                     using (TcpClient client = listener.AcceptTcpClient())
-                        Answer(client.GetStream(), version);
+                    {
+                        try
+                        {
+                            Answer(client.GetStream(), version);
+                        }
+                        catch (IOException)
+                        {
+                            // the client went away before the answer
+                        }
+                    }
             }
             catch (SocketException)
             {

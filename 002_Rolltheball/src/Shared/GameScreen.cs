@@ -37,11 +37,19 @@ namespace Shared
         }
 
         private GestureType _myGestureType;
-        /// <summary>The gestures this screen reads; the touch panel reports only these.</summary>
+        /// <summary>
+        /// The gestures this screen reads; while it is the current screen the touch panel reports
+        /// only these.
+        /// </summary>
         public GestureType myGestureType
         {
             get { return _myGestureType; }
-            set { _myGestureType = value; TouchPanel.EnabledGestures = value; }
+            set
+            {
+                _myGestureType = value;
+                if (ScreenManager.updateableGameScreen == this)
+                    TouchPanel.EnabledGestures = value;
+            }
         }
 
         public T LoadAsset<T>(string assetName)
