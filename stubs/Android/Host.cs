@@ -93,7 +93,8 @@ namespace Microsoft.Xna.Framework
 
         public override void Update(GameTime gameTime)
         {
-            while (posted.TryDequeue(out Action action))
+            // Only what was posted before this frame: what those post in turn waits for the next one.
+            for (int count = posted.Count; count > 0 && posted.TryDequeue(out Action action); count--)
                 action();
 
             bool pressed = (SDL_GetMouseState(out int x, out int y) & 1) != 0;

@@ -82,9 +82,12 @@ namespace Rolltheball.Tests
         /// <summary>Picks the card of the game on the game list and waits until its loading is done.</summary>
         public static void OpenGame(int gameIndex)
         {
+            Run(() => ScreenManager._instance.Go_to_game_select_screen());
+            // A player looks at the list a moment before picking: the last game's music is let go first.
+            for (int frame = 0; frame < 10; frame++)
+                Run(() => { });
             Run(() =>
             {
-                ScreenManager._instance.Go_to_game_select_screen();
                 LoadingScreen.game_index = gameIndex;
                 ScreenManager._instance.setCurrentScreen(LoadingScreen.Instance);
             });
