@@ -21,6 +21,8 @@ namespace Rolltheball.Tests
     {
         static GameHost()
         {
+            // Infinite Loop keeps its database in the local application data folder: here, not the user's.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.GetCurrentDirectory());
             foreach (string file in Directory.GetFiles(".", "*.sqlite"))
                 File.Delete(file);
             new Thread(() => Android.App.Activity.Launch(new Activity1())) { IsBackground = true }.Start();

@@ -14,6 +14,7 @@ namespace InfinityLoopBluePrints
         {
             if (!File.Exists(DB_PATH))
             {
+                Directory.CreateDirectory(Path.GetDirectoryName(DB_PATH));
                 using (var conn = new SQLiteConnection(DB_PATH))
                 {
                     conn.CreateTable<tblTime>();
