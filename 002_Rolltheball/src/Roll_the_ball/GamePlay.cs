@@ -518,7 +518,7 @@ namespace Roll_the_ball
                 {
                     for (int i = 0; i < _buttons.Length; i++)
                     {
-                        if (new Rectangle(125 + i * 85, 715, 70, 70).Contains(_touchStart))
+                        if (ButtonRectangle(i).Contains(_touchStart))
                             PressButton(i);
                     }
                     if (onBoard && modeString == "Rotation")
@@ -532,6 +532,12 @@ namespace Roll_the_ball
                         Slide(row, col, Math.Sign(swipe.Y), 0);
                 }
             }
+        }
+
+        /// <summary>Where button i of the bar under the board (Pause, Retry, Undo) is drawn and touched.</summary>
+        static Rectangle ButtonRectangle(int i)
+        {
+            return new Rectangle(125 + i * 85, 715, 70, 70);
         }
 
         void PressButton(int button)
@@ -574,7 +580,7 @@ namespace Roll_the_ball
                 burst.Draw(spriteBatch);
             for (int i = 0; i < _buttons.Length; i++)
             {
-                spriteBatch.Draw(MainPage.Instance._images, new Rectangle(125 + i * 85, 715, 70, 70), ScreenManager._sprites[_buttons[i]]._source, Color.White);
+                spriteBatch.Draw(MainPage.Instance._images, ButtonRectangle(i), ScreenManager._sprites[_buttons[i]]._source, Color.White);
             }
             base.Draw(gameTime);
         }
