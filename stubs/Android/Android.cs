@@ -175,8 +175,8 @@ namespace Android.Content.PM
 
     public class PackageManager
     {
-        /// <summary>No store or browser is installed here, so no activity answers an intent.</summary>
-        public IList<ResolveInfo> QueryIntentActivities(Intent intent, int flags) { return new List<ResolveInfo>(); }
+        /// <summary>The phone has its store and browser: one activity answers every intent (StartActivity prints it).</summary>
+        public IList<ResolveInfo> QueryIntentActivities(Intent intent, int flags) { return new List<ResolveInfo> { new ResolveInfo() }; }
     }
 }
 
