@@ -21,8 +21,12 @@ namespace Rolltheball.Tests
     {
         static GameHost()
         {
-            // Infinite Loop keeps its database in the local application data folder: here, not the user's.
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.GetCurrentDirectory());
+            // Infinite Loop keeps its database in the local application data folder: here, not the
+            // user's, and not there yet, as for a new player.
+            string localData = Path.Combine(Directory.GetCurrentDirectory(), "local-data");
+            if (Directory.Exists(localData))
+                Directory.Delete(localData, true);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", localData);
             foreach (string file in Directory.GetFiles(".", "*.sqlite"))
                 File.Delete(file);
             new Thread(() => Android.App.Activity.Launch(new Activity1())) { IsBackground = true }.Start();

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using InfinityLoopBluePrints;
 using Shared;
 using Xunit;
@@ -12,9 +15,13 @@ namespace Rolltheball.Tests
     /// </summary>
     public class InfiniteLoopTests
     {
-        /// <summary>Opens the game with the given level as the newest one, as the card does.</summary>
+        /// <summary>
+        /// Opens the game with the given level as the newest one, as the card does. The card is
+        /// tapped first, so that the first test makes the database as a new player's tap does.
+        /// </summary>
         static LoopGame OpenLevel(int level)
         {
+            GameHost.OpenGame(3);
             GameHost.Run(() =>
             {
                 var database = new InfinityLoopBluePrints.DatabaseHelperClass();
@@ -55,6 +62,25 @@ namespace Rolltheball.Tests
             Assert.Equal("2", database.ReadModeInformation()[0].Level);
             Assert.Contains(database.ReadLevelInformation(), time => time.Level == 1);
             Assert.Equal(coins + 1, GameHost.Run(() => ScreenManager._instance.TotalCoins));
+            Assert.True(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "loop.sqlite")));
+        }
+
+        /// <summary>Once level 900, the last, is won, the menu's arrows go back and forth but not past it.</summary>
+        [Fact]
+        public void TheMenusNextArrowStopsAtTheLastLevel()
+        {
+            OpenLevel(901);
+            Assert.Equal(900, LoopGame.levelNumber);
+            GameHost.Swipe(440, 35);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == InfinityLoopBluePrints.MessageBox.Instance);
+            Thread.Sleep(1000);
+
+            GameHost.Swipe(115, 700);
+            Assert.Equal(899, GameHost.Run(() => LoopGame.levelNumber));
+            GameHost.Swipe(365, 700);
+            Assert.Equal(900, GameHost.Run(() => LoopGame.levelNumber));
+            GameHost.Swipe(365, 700);
+            Assert.Equal(900, GameHost.Run(() => LoopGame.levelNumber));
         }
 
         /// <summary>

@@ -8,13 +8,12 @@ namespace InfinityLoopBluePrints
     public class DatabaseHelperClass
     {
         private SQLiteConnection dbConn;
-        String DB_PATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), database_name);
+        String DB_PATH = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), database_name);
         static string database_name = "loop.sqlite";
         public void CreateDatabase()
         {
             if (!File.Exists(DB_PATH))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(DB_PATH));
                 using (var conn = new SQLiteConnection(DB_PATH))
                 {
                     conn.CreateTable<tblTime>();

@@ -205,7 +205,7 @@ namespace InfinityLoopBluePrints
             {
                 arrowCount = 0;
             }
-            else if (GamePlay.levelNumber == MainPage.LevelNumber)
+            else if (GamePlay.levelNumber == MathHelper.Min(MainPage.LevelNumber, 900))
             {
                 arrowCount = 2;
             }
@@ -260,7 +260,7 @@ namespace InfinityLoopBluePrints
                     }
                     else if (screenManager.checkPoints(new Rectangle(((Device_Width - _texture[1].Width) / 2) + _texture[1].Width - 50, (675) - (int)_newTween.Location.X, 50, 50)))
                     {
-                        if (GamePlay.levelNumber < MainPage.LevelNumber)
+                        if (GamePlay.levelNumber < MathHelper.Min(MainPage.LevelNumber, 900))
                         {
                             GamePlay.levelNumber++;
                             GamePlay.Instance.ReInitialize();
