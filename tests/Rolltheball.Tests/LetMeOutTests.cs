@@ -67,23 +67,29 @@ namespace Rolltheball.Tests
         {
             OpenLevelOne();
 
+            // A quick drag down and far sideways, let go at once: the upright car goes down a row in its own column.
+            GameHost.Swipe(73, 431, 118, 491);
+            Assert.Equal(8, Cell(3, 0));
+            Assert.Equal(0, Cell(3, 1));
+            Assert.Equal(1, GameHost.Run(() => GamePlay.moveCount));
+
             // Sideways for the upright car, up and down for the lying one: nothing moves.
-            Drag(2, 0, 0, 2);
+            Drag(3, 0, 0, 2);
             Drag(3, 2, -2, 0);
-            Assert.Equal(8, Cell(2, 0));
+            Assert.Equal(8, Cell(3, 0));
             Assert.Equal(3, Cell(3, 2));
-            Assert.Equal(0, GameHost.Run(() => GamePlay.moveCount));
+            Assert.Equal(1, GameHost.Run(() => GamePlay.moveCount));
 
             // Car 3 pulled three cells left stops against car 8 after one; it still stands over the red car.
             Drag(3, 2, 0, -3);
             Assert.Equal(3, Cell(3, 1));
-            Assert.Equal(1, GameHost.Run(() => GamePlay.moveCount));
+            Assert.Equal(2, GameHost.Run(() => GamePlay.moveCount));
             for (int frame = 0; frame < 20; frame++)
                 GameHost.Run(() => { });
             Assert.Same(GamePlay.Instance, GameHost.Run(() => ScreenManager.updateableGameScreen));
 
             // The upright car goes up, then car 3 clears the column.
-            Drag(2, 0, -2, 0);
+            Drag(3, 0, -3, 0);
             Assert.Equal(8, Cell(0, 0));
             Drag(3, 1, 0, -1);
             GameHost.WaitFor(() => ScreenManager.updateableGameScreen == Car_Unblock.GameSummary.Instance);

@@ -420,7 +420,7 @@ namespace Car_Unblock
 				int val = 1;
 				switch (gesture.GestureType) {
 				case GestureType.FreeDrag:
-					if (isVertical)
+					if (CarRowMultiple > CarColMultiple)
 						goto case GestureType.PinchComplete;
 					change = gesture.Delta.X;
 					if (!carIntersection ((Convert.ToInt32 (carPosition.X + change)), Convert.ToInt32 (carPosition.Y), ScreenManager._sprites ["game_" + carType]._source.Width, ScreenManager._sprites ["game_" + carType]._source.Height)) {
