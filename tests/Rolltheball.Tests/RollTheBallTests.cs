@@ -126,12 +126,13 @@ namespace Rolltheball.Tests
         [Fact]
         public void TheBallCollectsTheStarsOnItsPath()
         {
-            // Star level 1: the star rides on the upright tile (2,1) into the path at (2,0).
+            // Star level 1: stars on the path's tiles (0,0) and (3,0), and on the upright tile (2,1),
+            // which rides into the path at (2,0).
             OpenLevel("Star", 1);
             Slide(2, 1, 0, -1);
 
             WaitForSummary(true);
-            Assert.Equal(1, GameHost.Run(() => GamePlay.Instance.starCount));
+            Assert.Equal(3, GameHost.Run(() => GamePlay.Instance.starCount));
         }
 
         [Fact]
