@@ -65,13 +65,17 @@ namespace Rolltheball.Tests
             Assert.True(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "loop.sqlite")));
         }
 
-        /// <summary>Once level 900, the last, is won, the menu's arrows go back and forth but not past it.</summary>
+        /// <summary>
+        /// Once level 900, the last, is won, "Replay Levels? Yes" opens the menu; its arrows go back and
+        /// forth but not past 900, and the level chosen shows its board when the menu closes.
+        /// </summary>
         [Fact]
         public void TheMenusNextArrowStopsAtTheLastLevel()
         {
             OpenLevel(901);
             Assert.Equal(900, LoopGame.levelNumber);
-            GameHost.Swipe(440, 35);
+            GameHost.Run(() => ScreenManager._instance.setCurrentScreen(GameCompleteScreen.Instance, true));
+            GameHost.Swipe(240, 430);
             GameHost.WaitFor(() => ScreenManager.updateableGameScreen == InfinityLoopBluePrints.MessageBox.Instance);
             Thread.Sleep(1000);
 
@@ -81,6 +85,12 @@ namespace Rolltheball.Tests
             Assert.Equal(900, GameHost.Run(() => LoopGame.levelNumber));
             GameHost.Swipe(365, 700);
             Assert.Equal(900, GameHost.Run(() => LoopGame.levelNumber));
+            GameHost.Swipe(115, 700);
+
+            GameHost.Swipe(420, 15);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == LoopGame.Instance);
+            Assert.Equal(899, LoopGame.levelNumber);
+            Assert.Equal(240, GameHost.Run(() => LoopGame.Instance._levelTween.getPosition().X));
         }
 
         /// <summary>

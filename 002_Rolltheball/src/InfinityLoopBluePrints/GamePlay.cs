@@ -212,6 +212,7 @@ namespace InfinityLoopBluePrints
             {
                 islevelNumberDialogue = false;
                 _levelTween.setScale(matrixScale, matrixScale);
+                _levelTween.setPosition(240, Device_Height / 2);
             }
             else
             {
