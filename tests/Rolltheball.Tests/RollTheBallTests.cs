@@ -126,13 +126,22 @@ namespace Rolltheball.Tests
         [Fact]
         public void TheBallCollectsTheStarsOnItsPath()
         {
-            // Star level 1: stars on the path's tiles (0,0) and (3,0), and on the upright tile (2,1),
-            // which rides into the path at (2,0).
-            OpenLevel("Star", 1);
-            Slide(2, 1, 0, -1);
+            // Star level 9: stars on the path's curve (2,1), on the end tile (2,3), and on the lying
+            // straight (1,2), which rides into the path at (2,2).
+            OpenLevel("Star", 9);
+            Slide(1, 2, 1, 0);
 
             WaitForSummary(true);
             Assert.Equal(3, GameHost.Run(() => GamePlay.Instance.starCount));
+
+            // Star level 46: the curve (1,1) and its star go down; the upright (1,0) closes the path,
+            // which misses the star of (1,2).
+            OpenLevel("Star", 46);
+            Slide(1, 1, 1, 0);
+            Slide(1, 0, 0, 1);
+
+            WaitForSummary(true);
+            Assert.Equal(2, GameHost.Run(() => GamePlay.Instance.starCount));
         }
 
         [Fact]
