@@ -67,17 +67,17 @@ namespace Blocks
         }
 
         /// <summary>
-        /// Computes a closed-form arc for a time value: x = vel·cos(angle)·t and y =
-        /// vel·sin(angle)·t − g·t²/2. Each value is rounded by Convert.ToInt16, which throws if a
+        /// Computes a closed-form arc for a time value: x = vel·cos(theta1)·t and y =
+        /// vel·sin(theta1)·t − g·t²/2. Each value is rounded by Convert.ToInt16, which throws if a
         /// result leaves the Int16 range.
         /// </summary>
         public int getX(double time)
         {
-            return Convert.ToInt16(vel * Math.Cos(angle) * time);
+            return Convert.ToInt16(vel * Math.Cos(theta1) * time);
         }
         public int getY(double time)
         {
-            return Convert.ToInt16(vel * Math.Sin(angle) * time) - Convert.ToInt16(g * Math.Pow(time, 2) / 2);
+            return Convert.ToInt16(vel * Math.Sin(theta1) * time) - Convert.ToInt16(g * Math.Pow(time, 2) / 2);
         }
         public void Draw(SpriteBatch spriteBatch)
         {
