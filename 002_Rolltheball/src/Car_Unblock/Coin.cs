@@ -40,6 +40,8 @@ namespace Car_Unblock
             else
                 final = new Vector2(247, 40);
             _coins.Clear();
+            for (int i = 0; i < number_of_coins / coin_offset; i++)
+                _coins.Add(new TweenTexture2D(screenManager.coin, Vector2(screenManager.device_width / 2, screenManager.device_height / 2), Vector2(1f, 1f), 0f, Color.White));
             float delay = 0;
             for (int i = 0; i < _coins.Count; i++)
             {
