@@ -315,7 +315,9 @@ namespace Car_Unblock
             {
                 case 1: screenManager.setCurrentScreen(MainPage.Instance, false, false);
                     break;
-                default: currentPage--;
+                default: leftToright = false;
+                    rightToleft = false;
+                    currentPage--;
                     initialNumber_of_page = (currentPage - 1) * NumberOfRow * NumberOfColoumn;
                     break;
                 
