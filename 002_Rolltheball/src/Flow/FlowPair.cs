@@ -133,6 +133,13 @@ namespace Flow
                             {
                                 if (_list_of_line[_list_of_line.Count - 1].row != final_row || _list_of_line[_list_of_line.Count - 1].col != final_col)
                                 {
+                                    for (int i = 0; i < _list_of_line.Count; i++)
+                                    {
+                                        if (GamePlay.Instance.game_matrix[_list_of_line[i].row, _list_of_line[i].col][0] + "" != "F")
+                                        {
+                                            GamePlay.Instance.game_matrix[_list_of_line[i].row, _list_of_line[i].col] = "Blank";
+                                        }
+                                    }
                                     _list_of_line.Clear();
                                     if (temp_row == first_row && temp_col == first_col)
                                     {
