@@ -48,6 +48,7 @@ namespace InfinityLoopBluePrints
 
         int gameTheme, previousTheme;
         bool islevelNumberDialogue;
+        bool levelNumberExitStarted;
         float levelNumberScale;
         public float matrixScale;
 
@@ -223,6 +224,7 @@ namespace InfinityLoopBluePrints
             GamePlay.timer = 0;
             TakeLevelScreenShot = true;
             _levelNumberTween.Location = new Vector2(240, -100);
+            levelNumberExitStarted = false;
             Tween.to(_levelNumberTween, 2, 1f).target(240, 400).ease(TweenEquations.easeOutBack).start(screenManager.tweenManager);
             base.screenManager.can_load_reward_video = true;
             if((levelNumber % 3) == 0)
@@ -279,7 +281,11 @@ namespace InfinityLoopBluePrints
             {
                 if(_levelNumberTween.Location == new Vector2(240, 400))
                 {
-                    Tween.to(_levelNumberTween, 2, 0.3f).target(240, 900).ease(TweenEquations.easeNone).start(screenManager.tweenManager).Delay(1);
+                    if (!levelNumberExitStarted)
+                    {
+                        levelNumberExitStarted = true;
+                        Tween.to(_levelNumberTween, 2, 0.3f).target(240, 900).ease(TweenEquations.easeNone).start(screenManager.tweenManager).Delay(1);
+                    }
                 }
                 else if(_levelNumberTween.Location == new Vector2(240, 900))
                 {
