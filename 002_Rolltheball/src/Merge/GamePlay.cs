@@ -548,7 +548,7 @@ namespace Merge
             int min = (int)(timer) / 60;
             int sec = (int)(timer) - (min * 60);
             string minSpring = "";
-            if (min < 9)
+            if (min <= 9)
             {
                 if (sec > 9)
                 {
@@ -585,7 +585,8 @@ namespace Merge
                         {
                             canDetectTouch = false;
                             stringNumber = 1;
-                            AudioManager.PlaySound("game_over");
+                            if (!level_failed)
+                                AudioManager.PlaySound("game_over");
                             level_failed = true;
                         }
                         else
@@ -619,7 +620,7 @@ namespace Merge
                 }
                 else
                 {
-                    if (isLevelFailed)
+                    if (isLevelFailed && !level_failed)
                     {
                         canDetectTouch = false;
                         if (Instance.totalHuerons == 0)
@@ -778,6 +779,7 @@ namespace Merge
             col = -1;
             canDetectTouch = true;
             isLevelFailed = false;
+            level_failed = false;
             CastlePage.isGameSummaryPage = false;
             if (_listOfStates.Count > 0)
             {
@@ -2662,7 +2664,7 @@ namespace Merge
             tempList.Clear();
             if (row + 1 < 5)
             {
-                if ((matrix[row + 1, col] % 10) == 1 || (matrix[row + 1, col] % 10) == 2 || matrix[row + 1, col] == 85)
+                if ((((matrix[row + 1, col] % 10) == 1 || (matrix[row + 1, col] % 10) == 2) && (matrix[row + 1, col] < 100 || (matrix[row + 1, col] >= 361 && matrix[row + 1, col] <= 392))) || matrix[row + 1, col] == 85)
                 {
                     if (matrix[row + 1, col] == 85)
                     {
@@ -2677,7 +2679,7 @@ namespace Merge
             }
             if (row - 1 >= 0)
             {
-                if ((matrix[row - 1, col] % 10) == 1 || (matrix[row - 1, col] % 10) == 2 || matrix[row - 1, col] == 85)
+                if ((((matrix[row - 1, col] % 10) == 1 || (matrix[row - 1, col] % 10) == 2) && (matrix[row - 1, col] < 100 || (matrix[row - 1, col] >= 361 && matrix[row - 1, col] <= 392))) || matrix[row - 1, col] == 85)
                 {
                     if (matrix[row - 1, col] == 85)
                     {
@@ -2692,7 +2694,7 @@ namespace Merge
             }
             if (col + 1 < 5)
             {
-                if ((matrix[row, col + 1] % 10) == 1 || (matrix[row, col + 1] % 10) == 2 || matrix[row, col + 1] == 85)
+                if ((((matrix[row, col + 1] % 10) == 1 || (matrix[row, col + 1] % 10) == 2) && (matrix[row, col + 1] < 100 || (matrix[row, col + 1] >= 361 && matrix[row, col + 1] <= 392))) || matrix[row, col + 1] == 85)
                 {
                     if (matrix[row, col + 1] == 85)
                     {
@@ -2707,7 +2709,7 @@ namespace Merge
             }
             if (col - 1 >= 0)
             {
-                if ((matrix[row, col - 1] % 10) == 1 || (matrix[row, col - 1] % 10) == 2 || matrix[row, col - 1] == 85)
+                if ((((matrix[row, col - 1] % 10) == 1 || (matrix[row, col - 1] % 10) == 2) && (matrix[row, col - 1] < 100 || (matrix[row, col - 1] >= 361 && matrix[row, col - 1] <= 392))) || matrix[row, col - 1] == 85)
                 {
                     if (matrix[row, col - 1] == 85)
                     {
