@@ -251,7 +251,7 @@ namespace Move_the_box
                 worldNumber = 6;
 
             }
-            calCulateLevel = levelNumber - (worldNumber - 1) * 48;
+            calCulateLevel = levelNumber - (worldNumber - 1) * 42;
         }
         public override void SetAdRectangle()
         {
