@@ -113,7 +113,7 @@ namespace OneTouchDraw
                 tblStar existingconact = dbConn.Query<tblStar>("select * from tblStar where Level = ?", levelNumber).FirstOrDefault<tblStar>();
                 if (existingconact != null)
                 {
-                    if (Convert.ToInt32(existingconact.Star) > star)
+                    if (Convert.ToInt32(existingconact.Star) < star)
                     {
                         existingconact.Star = Convert.ToString(star);
                     }
