@@ -500,6 +500,7 @@ namespace OneTouchDraw
                                     TargetIndex = -1;
                                     TargetVertice = -1;
                                 }
+                                j--;
                             }
                         }
                         break;
