@@ -64,7 +64,7 @@ namespace OneTouchDraw
             actualLevel = (CastlePage.LevelNumber);
             initialNumber_of_page = 0;
             gestureCounter = 0;
-            currentPage = (actualLevel / (7)) + 1;
+            currentPage = ((actualLevel - 1) / (NumberOfRow * NumberOfColoumn)) + 1;
             initialNumber_of_page = ((currentPage - 1) * NumberOfRow * NumberOfColoumn);
             counter = 0;
             isTap = false;
