@@ -60,7 +60,7 @@ namespace Roll_the_ball
             float angularVelocity = 0;
             
             float ss = scale * GamePlay.ran.Next(20);
-            int size = MainPage.ran.Next(10, 50);
+            int size = MainPage.ran.Next(10, maxTTL);
             return new Particle(GamePlay.Instance._assets[texture_index], this.position, position, angle, angularVelocity, color, ss, size);
         }
         public void Draw(SpriteBatch spriteBatch)
