@@ -201,7 +201,7 @@ namespace Roll_the_ball
 			}
 			else
 			{
-				level_count %= 60;
+				level_count = (level_count - 1) % 60 + 1;
 				
 				percentage = 1.6666666f * (level_count - 1);
 				Max_percentage = percentage;
