@@ -153,7 +153,7 @@ namespace Roll_the_ball
                         {
                             for (int c = 0; c < 2; c++)
                             {
-                                if (screenManager.checkPoints(new Rectangle(130 + c * 140, 470, 70, 70)))
+                                if (screenManager.checkPoints(new Rectangle(130 + c * 140, 470, 85, 85)))
                                 {
                                     if (c == 0) is_confirm_dialog = false;
                                     else
