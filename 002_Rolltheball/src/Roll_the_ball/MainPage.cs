@@ -528,6 +528,7 @@ namespace Roll_the_ball
             {
                 if (_new_info_list.ContainsKey(name))
                 {
+                    _new_info_list[name] = value;
                     DatabaseHelperClass dataBase = new DatabaseHelperClass();
                     dataBase.UpdateNewInfo(name, value);
                 }
@@ -576,6 +577,14 @@ namespace Roll_the_ball
 
                     case "Rotation":
                         if (_starRotationMode[levelNumber - 1] != 0)
+                        {
+                            DatabaseHelperClass dataBase = new DatabaseHelperClass();
+                            return dataBase.GetBestMoves(_mode, levelNumber);
+                        }
+                        break;
+
+                    case "Star":
+                        if (_starStarMode[levelNumber - 1] != 0)
                         {
                             DatabaseHelperClass dataBase = new DatabaseHelperClass();
                             return dataBase.GetBestMoves(_mode, levelNumber);
