@@ -112,8 +112,8 @@ namespace Roll_the_ball
             {
                
                 spriteBatch.Draw(GamePlay.Instance._assets[22],new Vector2((Device_Width - GamePlay.Instance._assets[22].Width) / 2, (Device_Height - GamePlay.Instance._assets[22].Height) / 2),null,Color.White);
-                spriteBatch.DrawString(gameFont, "Quit Rolling Ball?", new Vector2((Device_Width - 0.4f * gameFont.MeasureString("Quit Game?").X) / 2f, 227), GamePlay.Instance._fontColor, 0, new Vector2(0, 0), 0.4f, SpriteEffects.None, 0);
-                spriteBatch.DrawString(gameFont, "Go to Home Page?", new Vector2((Device_Width - 0.3f * gameFont.MeasureString("Really want to quit the game?").X) / 2f, 320), GamePlay.Instance._fontColor, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
+                spriteBatch.DrawString(gameFont, "Quit Rolling Ball?", new Vector2((Device_Width - 0.4f * gameFont.MeasureString("Quit Rolling Ball?").X) / 2f, 227), GamePlay.Instance._fontColor, 0, new Vector2(0, 0), 0.4f, SpriteEffects.None, 0);
+                spriteBatch.DrawString(gameFont, "Go to Home Page?", new Vector2((Device_Width - 0.3f * gameFont.MeasureString("Go to Home Page?").X) / 2f, 320), GamePlay.Instance._fontColor, 0, new Vector2(0, 0), 0.3f, SpriteEffects.None, 0);
                 spriteBatch.Draw(GamePlay.Instance._assets[21], new Vector2((Device_Width - GamePlay.Instance._assets[21].Width) / 2, 380), null, Color.White);
                 spriteBatch.DrawString(gameFont, "Yes", new Vector2((Device_Width - 0.5f * gameFont.MeasureString("Yes").X) / 2f, 385), GamePlay.Instance._fontColor, 0, new Vector2(0, 0), 0.5f, SpriteEffects.None, 0);
                 spriteBatch.Draw(GamePlay.Instance._assets[21], new Vector2((Device_Width - GamePlay.Instance._assets[21].Width) / 2, 460), null, Color.White);
