@@ -429,7 +429,7 @@ namespace Roll_the_ball_2
                         {
                             if (_startRow + 1 < GamePlay.rows)
                             {
-                                if (WardCanGoFurther(_startRow + 1, _startCol) || GamePlay.virtualMatrix[_startRow+1,_startCol]=="FixedV")
+                                if ((WardCanGoFurther(_startRow + 1, _startCol) && GamePlay.virtualMatrix[_startRow + 1, _startCol] != "FixedH") || GamePlay.virtualMatrix[_startRow+1,_startCol]=="FixedV")
                                 {
                                     Shared.AudioManager.PlayEffect("_fast");
                                     onMagnet = false;
@@ -468,7 +468,7 @@ namespace Roll_the_ball_2
                         {
                             if (_startRow - 1 >= 0)
                             {
-                                if (WardCanGoFurther(_startRow - 1, _startCol) || GamePlay.virtualMatrix[_startRow - 1, _startCol] == "FixedV")
+                                if ((WardCanGoFurther(_startRow - 1, _startCol) && GamePlay.virtualMatrix[_startRow - 1, _startCol] != "FixedH") || GamePlay.virtualMatrix[_startRow - 1, _startCol] == "FixedV")
                                 {
                                     Shared.AudioManager.PlayEffect("_fast");
                                     onMagnet = false;
