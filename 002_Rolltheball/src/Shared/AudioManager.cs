@@ -155,18 +155,19 @@ namespace Shared
 
         public static void LoadEffect(string contentName, string alias, ContentManager contentManager)
         {
-            SoundEffectInstance inst = contentManager.Load<SoundEffect>(soundAssetLocation + contentName).CreateInstance();
+            SoundEffect effect = contentManager.Load<SoundEffect>(soundAssetLocation + contentName);
+            SoundEffectInstance inst = effect.CreateInstance();
             if (!soundBank.ContainsKey(alias))
             {
                 soundBank.Add(alias, inst);
             }
             if (!soundBank.ContainsKey(alias + "1"))
             {
-                soundBank.Add(alias + "1", inst);
+                soundBank.Add(alias + "1", effect.CreateInstance());
             }
             if (!soundBank.ContainsKey(alias + "2"))
             {
-                soundBank.Add(alias + "2", inst);
+                soundBank.Add(alias + "2", effect.CreateInstance());
             }
         }
         public static void LoadSound(string contentName, string alias, ContentManager contentManager) {
