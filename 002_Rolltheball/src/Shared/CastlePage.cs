@@ -77,7 +77,7 @@ namespace Shared
 				this.package_names.Add(array[i]);
 				this.colors.Add(array2[i]);
 			}
-			this.down_boundary = (float)(-(float)((this.package_names.Count - 5) * 125) - 30);
+			this.down_boundary = Math.Min(0f, (float)(-(float)((this.package_names.Count - 5) * 125) - 30));
 			this.clicked_button_number = -1;
 			base.ReInitialize();
 		}
@@ -131,7 +131,7 @@ namespace Shared
 					{
 						for (int i = 0; i < this.package_names.Count; i++)
 						{
-							if (this.screenManager.checkPoints(this.Rectangle((Device_Width - 369) / 2, 120 + i * 125 + (int)this.gesture_y, 369, 117)) && CastlePage.LevelNumber > i * 50)
+							if (this.screenManager.checkPoints(this.Rectangle(0, 100, Device_Width, 620)) && this.screenManager.checkPoints(this.Rectangle((Device_Width - 369) / 2, 120 + i * 125 + (int)this.gesture_y, 369, 117)) && CastlePage.LevelNumber > i * 50)
 							{
 								this.screenManager.Click();
 								this.clicked_button_number = i;
