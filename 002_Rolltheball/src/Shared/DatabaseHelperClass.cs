@@ -48,7 +48,7 @@ namespace Shared
             {
                 using (SQLiteConnection dbConn = new SQLiteConnection(DB_PATH))
                 {
-                    var existingconact = dbConn.Query<tblNewInfo>("select * from tblInfo where Name = ?", name).FirstOrDefault();
+                    var existingconact = dbConn.Query<tblNewInfo>("select * from tblNewInfo where Name = ?", name).FirstOrDefault();
                     return existingconact;
                 }
             }
@@ -61,7 +61,7 @@ namespace Shared
             {
                 using (SQLiteConnection dbConn = new SQLiteConnection(DB_PATH))
                 {
-                    var existingconact = dbConn.Query<tblNewInfo>("select * from tblInfo where Name = ?", name).FirstOrDefault();
+                    var existingconact = dbConn.Query<tblNewInfo>("select * from tblNewInfo where Name = ?", name).FirstOrDefault();
                     return existingconact.Value;
                 }
             }
