@@ -226,7 +226,7 @@ namespace Shared
                     {
                         levelButtonPosition.X = xGap + (button_width + colGap) * j;
                         levelButtonPosition.Y = yGap + (button_height + rowGap) * i + gesture_y;
-                        if (screenManager.checkPoints(new Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), tappingPosition))
+                        if (screenManager.checkPoints(new Rectangle(0, 100, Device_Width, 620), tappingPosition) && screenManager.checkPoints(new Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), tappingPosition))
                         {
                             calculateLevel = select_castle * 50 + (NumberOfColoumn * i + j + 1);
                             if (actualLevel >= calculateLevel)
