@@ -95,6 +95,8 @@ namespace SpriteReader
                     PList dictVal = new PList();
                     Parse(dictVal, val.Elements());
                     return dictVal;
+                case "array":
+                    return ParseArray(val.Elements());
             }
             return "";
         }
