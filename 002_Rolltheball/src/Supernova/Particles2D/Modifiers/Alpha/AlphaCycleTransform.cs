@@ -32,11 +32,11 @@ namespace Supernova.Particles2D.Modifiers.Alpha
             {
                 this.FadeIn = !this.FadeIn;
                 this.cycleInception = (float)totalMilliseconds;
+                timeSpentInCurrentState = 0;
             }
 
             // For example, with CycleLength 1000 and 250 ms into a fade-in, age is 0.25 and alpha
-            // is 0.25. On a flip frame, age uses the time from before the reset, so it is 1 or
-            // slightly more.
+            // is 0.25. On a flip frame, age restarts at 0 in the new direction.
             var age = timeSpentInCurrentState / this.CycleLength;
 
             particle.Alpha = this.FadeIn ? MathHelper.Lerp(0, 1, age) : MathHelper.Lerp(1, 0, age);
