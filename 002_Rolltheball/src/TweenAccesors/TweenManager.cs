@@ -63,6 +63,15 @@ namespace TweenAccesors
 
 		public const int TINT = 6;
 
+		private static Color getRawColor(TweenTexture2D tweenTexture2D)
+		{
+			float transparency = tweenTexture2D.getTransparency();
+			tweenTexture2D.setTransparency(1f);
+			Color color = tweenTexture2D.getColor();
+			tweenTexture2D.setTransparency(transparency);
+			return color;
+		}
+
 		public int getValues(IBaseAcessor _target, int tweenType, float[] returnValues)
 		{
 			TweenTexture2D tweenTexture2D = _target as TweenTexture2D;
@@ -91,9 +100,10 @@ namespace TweenAccesors
 			case 6:
 				// Tint is tweened as three channel values from 0 to 255. Alpha is not part of this
 				// type.
-				returnValues[0] = (float)(int)tweenTexture2D.getColor().R;
-				returnValues[1] = (float)(int)tweenTexture2D.getColor().G;
-				returnValues[2] = (float)(int)tweenTexture2D.getColor().B;
+				Color rawTint = getRawColor(tweenTexture2D);
+				returnValues[0] = (float)(int)rawTint.R;
+				returnValues[1] = (float)(int)rawTint.G;
+				returnValues[2] = (float)(int)rawTint.B;
 				return 3;
 			default:
 				// An unknown type returns -1 instead of a value count.
@@ -123,14 +133,14 @@ namespace TweenAccesors
 				break;
 			case 6:
 			{
-				// Starts from getColor, which is already multiplied by transparency, and copies
-				// its alpha back. Only R, G and B take the new values, each truncated to a byte,
+				// Starts from getColor and keeps the alpha as it is before transparency is
+				// applied. Only R, G and B take the new values, each truncated to a byte,
 				// so 127.9 becomes 127.
 				Color tint = tweenTexture2D.getColor();
 				tint.R = (byte)newValues[0];
 				tint.G = (byte)newValues[1];
 				tint.B = (byte)newValues[2];
-				tint.A = tweenTexture2D.getColor().A;
+				tint.A = getRawColor(tweenTexture2D).A;
 				tweenTexture2D.setColor(tint);
 				break;
 			}
