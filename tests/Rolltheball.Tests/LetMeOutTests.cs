@@ -94,5 +94,24 @@ namespace Rolltheball.Tests
             Drag(3, 1, 0, -1);
             GameHost.WaitFor(() => ScreenManager.updateableGameScreen == Car_Unblock.GameSummary.Instance);
         }
+
+        [Fact]
+        public void BackWhileThePageTurnsToTheFirstStaysOnTheFirstPage()
+        {
+            OpenLevelOne();
+            GameHost.Run(() => ScreenManager._instance.setCurrentScreen(LevelPage.Instance, true, false));
+            GameHost.Swipe(455, 400);   // the right arrow: page 2
+            for (int frame = 0; frame < 30; frame++)
+                GameHost.Run(() => { });
+
+            GameHost.Swipe(25, 400);    // the left arrow, and Back while the page fades
+            GameHost.Run(() => ScreenManager._instance.onBackKey());
+            for (int frame = 0; frame < 30; frame++)
+                GameHost.Run(() => { });
+
+            GameHost.Swipe(112, 226);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == GamePlay.Instance);
+            Assert.Equal(1, GameHost.Run(() => GamePlay.levelNumber));
+        }
     }
 }

@@ -142,6 +142,10 @@ namespace Rolltheball.Tests
 
             WaitForSummary(true);
             Assert.Equal(2, GameHost.Run(() => GamePlay.Instance.starCount));
+
+            // Opened again, level 9 shows the fewest moves it was won in.
+            OpenLevel("Star", 9);
+            Assert.Equal(1, GameHost.Run(() => GamePlay.Instance._bestMoves));
         }
 
         [Fact]

@@ -96,6 +96,30 @@ namespace Rolltheball.Tests
         }
 
         [Fact]
+        public void PackAndLevelListsScrollBackAndTakeTapsOnlyBetweenTheBars()
+        {
+            // Two Hearts has four packs, fewer than the screen holds: a drag springs back to the top.
+            GameHost.OpenGame(6);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == CastlePage.Instance);
+            GameHost.Swipe(240, 500, 240, 480, 240, 460, 240, 440, 240, 420, 240, 400);
+            for (int frame = 0; frame < 30; frame++)
+                GameHost.Run(() => { });
+            GameHost.Swipe(240, 150);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == LevelPage.Instance);
+
+            // The grid drawn about 70 px up: level 1 shows below the header and hides under it.
+            GameHost.Swipe(240, 500, 240, 480, 240, 460, 240, 440, 240, 420, 240, 400);
+            GameHost.Swipe(60, 95);
+            for (int frame = 0; frame < 30; frame++)
+                GameHost.Run(() => { });
+            Assert.Same(LevelPage.Instance, GameHost.Run(() => ScreenManager.updateableGameScreen));
+
+            GameHost.Swipe(60, 105);
+            GameHost.WaitFor(() => ScreenManager.updateableGameScreen == Merge.GamePlay.Instance);
+            Assert.Equal(1, GameHost.Run(() => CastlePage.GamePlayLevel));
+        }
+
+        [Fact]
         public void OnlyANewerVersionOnTheServerIsReported()
         {
             GameHost.OpenGame(9);
