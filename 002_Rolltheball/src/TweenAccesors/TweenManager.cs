@@ -48,8 +48,7 @@ namespace TweenAccesors
 	internal class SpriteAccessor : IBaseTweenAcessor
 	{
 		/// <summary>
-		/// Both switches below use the literal numbers 1 to 6, so these constants must keep these
-		/// values.
+		/// The tween types that getValues and setValues take.
 		/// </summary>
 		public const int POS_XY = 1;
 
@@ -77,27 +76,27 @@ namespace TweenAccesors
 			TweenTexture2D tweenTexture2D = _target as TweenTexture2D;
 			switch (tweenType)
 			{
-			case 1:
+			case POS_XY:
 				returnValues[0] = tweenTexture2D.getX();
 				returnValues[1] = tweenTexture2D.getY();
 				return 2;
-			case 2:
+			case CPOS_XY:
 				// CPOS_XY works with the sprite's center. For example, x=100 and width 40 reads as
 				// 120, and setValues subtracts the half width again, so writing 120 stores 100.
 				returnValues[0] = tweenTexture2D.getX() + ((float)tweenTexture2D.getWidth() / 2f);
 				returnValues[1] = tweenTexture2D.getY() + ((float)tweenTexture2D.getHeight() / 2f);
 				return 2;
-			case 3:
+			case SCALE_XY:
 				returnValues[0] = tweenTexture2D.getScaleX();
 				returnValues[1] = tweenTexture2D.getScaleY();
 				return 2;
-			case 4:
+			case ROTATION:
 				returnValues[0] = tweenTexture2D.getRotation();
 				return 1;
-			case 5:
+			case TRANSPARENCY:
 				returnValues[0] = tweenTexture2D.getTransparency();
 				return 1;
-			case 6:
+			case TINT:
 				// Tint is tweened as three channel values from 0 to 255. Alpha is not part of this
 				// type.
 				Color rawTint = getRawColor(tweenTexture2D);
@@ -116,22 +115,22 @@ namespace TweenAccesors
 			TweenTexture2D tweenTexture2D = _target as TweenTexture2D;
 			switch (tweenType)
 			{
-			case 1:
+			case POS_XY:
 				tweenTexture2D.setPosition(newValues[0], newValues[1]);
 				break;
-			case 2:
+			case CPOS_XY:
 				tweenTexture2D.setPosition(newValues[0] - (float)tweenTexture2D.getWidth() / 2f, newValues[1] - (float)tweenTexture2D.getHeight() / 2f);
 				break;
-			case 3:
+			case SCALE_XY:
 				tweenTexture2D.setScale(newValues[0], newValues[1]);
 				break;
-			case 4:
+			case ROTATION:
 				tweenTexture2D.setRotation(newValues[0]);
 				break;
-			case 5:
+			case TRANSPARENCY:
 				tweenTexture2D.setTransparency(newValues[0]);
 				break;
-			case 6:
+			case TINT:
 			{
 				// Starts from getColor and keeps the alpha as it is before transparency is
 				// applied. Only R, G and B take the new values, each truncated to a byte,
