@@ -50,15 +50,15 @@ namespace Car_Unblock
                 Timeline time = Timeline.createParallel().beginParallel()
 
                     .beginSequence()
-                    .push(Tween.to(_coins[i], 3, .5f)
+                    .push(Tween.to(_coins[i], TweenTexture2D.SCALE, .5f)
                     .target(1.2f, 1.2f)
                     .ease(TweenEquations.easeNone))
-                    .push(Tween.to(_coins[i], 3, 1f)
+                    .push(Tween.to(_coins[i], TweenTexture2D.SCALE, 1f)
                     .target(1f, 1f)
                     .ease(TweenEquations.easeNone))
                     .end()
 
-                    .push(Tween.to(_coins[i], 1, 1.5f)
+                    .push(Tween.to(_coins[i], TweenTexture2D.POSITION, 1.5f)
                     .target(final.X, final.Y)
                     .ease(TweenEquations.easeInBack))
                     .end()

@@ -46,7 +46,7 @@ namespace Flow
                 GamePlay.Instance.upper_gap + _list_of_points[current_count].X * GamePlay.Instance.grid_size + GamePlay.Instance.grid_size / 2));
             Vector2 end_pos = Vector2(GamePlay.Instance.leftGap + _list_of_points[current_count+1].Y * GamePlay.Instance.grid_size + GamePlay.Instance.grid_size / 2,
                 GamePlay.Instance.upper_gap + _list_of_points[current_count + 1].X * GamePlay.Instance.grid_size + GamePlay.Instance.grid_size / 2);
-            Tween.to(_hand, 1, 1)
+            Tween.to(_hand, TweenAccesors.TweenTexture2D.POSITION, 1)
               .target(end_pos.X, end_pos.Y)
               .ease(TweenEquations.easeNone)
               .setCallback(complete)

@@ -290,7 +290,7 @@ namespace InfinityLoopBluePrints
                 else if(_levelNumberTween.Location == new Vector2(240, 900))
                 {
                     islevelNumberDialogue = false;
-                    Tween.to(_levelTween, 1, 0.25f).target(240, Device_Height / 2).ease(TweenEquations.easeNone).start(screenManager.tweenManager);
+                    Tween.to(_levelTween, TweenTexture2D.POSITION, 0.25f).target(240, Device_Height / 2).ease(TweenEquations.easeNone).start(screenManager.tweenManager);
                 }
             }
             else if(isLevelComplete)

@@ -191,7 +191,7 @@ namespace InfinityLoopBluePrints
                 _levelTween.SetImage(saveRenderImage);
                 _levelTween.setPosition(240f, 350f);
                 _levelTween.setScale(1f, 1f);
-                Tween.to(_levelTween, 3, 1f).target(0.4f, 0.4f).ease(TweenEquations.easeOutElastic).start(screenManager.tweenManager);
+                Tween.to(_levelTween, TweenTexture2D.SCALE, 1f).target(0.4f, 0.4f).ease(TweenEquations.easeOutElastic).start(screenManager.tweenManager);
                 spriteBatch.Begin();
             }
             if (isLevelComplete)

@@ -180,13 +180,13 @@ namespace Move_the_box
             {
                 _DrawHelp = true;
                 help_hand = new TweenAccesors.TweenTexture2D(GamesSelectScreen.Instance.sprite_sheet, new Vector2(leftGap + 2 * imageWidth + imageWidth - 10, upperGap + 7 * imageHeight + imageHeight), new Vector2(0.4f, 0.4f), 0f, Color.White, "hand_2");
-                Tween.to(help_hand, 1, 2f).targetRelative(imageWidth, 0f).ease(TweenEquations.easeNone).repeat(20, 0.1f).start(screenManager.tweenManager);
+                Tween.to(help_hand, TweenAccesors.TweenTexture2D.POSITION, 2f).targetRelative(imageWidth, 0f).ease(TweenEquations.easeNone).repeat(20, 0.1f).start(screenManager.tweenManager);
             }
             else if (actualLevel == 2)
             {
                 _DrawHelp = true;
                 help_hand = new TweenAccesors.TweenTexture2D(GamesSelectScreen.Instance.sprite_sheet, new Vector2(leftGap + 3 * imageWidth + imageWidth - 10, upperGap + 6 * imageHeight + imageHeight), new Vector2(0.4f, 0.4f), 0f, Color.White, "hand_2");
-                Tween.to(help_hand, 1, 2f).targetRelative(-imageWidth, 0f).ease(TweenEquations.easeNone).repeat(20, 0.1f).start(screenManager.tweenManager);
+                Tween.to(help_hand, TweenAccesors.TweenTexture2D.POSITION, 2f).targetRelative(-imageWidth, 0f).ease(TweenEquations.easeNone).repeat(20, 0.1f).start(screenManager.tweenManager);
             }
 
             AudioManager.PlaySound("new_level");

@@ -112,7 +112,7 @@ namespace Roll_the_ball
             _ball = new TweenTexture2D(GamePlay.Instance._assets[5], ball_positions[0],
                                                        new Vector2(0.375f, 0.375f), 0f, Color.White);
 
-            Tween.to(_ball, 1, 5.0f).target(ball_positions[8].X, ball_positions[8].Y).
+            Tween.to(_ball, TweenTexture2D.POSITION, 5.0f).target(ball_positions[8].X, ball_positions[8].Y).
                     waypoint(ball_positions[1].X, ball_positions[1].Y).
                     waypoint(ball_positions[2].X, ball_positions[2].Y).
                     waypoint(ball_positions[3].X, ball_positions[3].Y).

@@ -38,10 +38,10 @@ namespace Shared
                 Timeline.createParallel()
                      .beginParallel()
                      .beginSequence()
-                         .push(Tween.to(_coins[i], 3, 0.50f).target(0.6f, 0.6f).ease(TweenEquations.easeNone))
-                         .push(Tween.to(_coins[i], 3, 1.00f).target(0.4f, 0.4f).ease(TweenEquations.easeNone))
+                         .push(Tween.to(_coins[i], TweenTexture2D.SCALE, 0.50f).target(0.6f, 0.6f).ease(TweenEquations.easeNone))
+                         .push(Tween.to(_coins[i], TweenTexture2D.SCALE, 1.00f).target(0.4f, 0.4f).ease(TweenEquations.easeNone))
                      .end()
-                     .push(Tween.to(_coins[i], 1, 1.5f).target(final.X, final.Y).ease(TweenEquations.easeInBack))
+                     .push(Tween.to(_coins[i], TweenTexture2D.POSITION, 1.5f).target(final.X, final.Y).ease(TweenEquations.easeInBack))
                      .end()
                      .Delay(delay).start(screenManager.tweenManager);
                 delay += 0.2f;

@@ -22,9 +22,9 @@ namespace Shared
             complete.Is_Complete = is_complete;
             if (is_start_tween)
               Timeline.createSequence().beginSequence().
-                  push(Tween.to(_button, 3, 0.1f).target(Scale - 0.05f, Scale - 0.05f).ease(TweenEquations.easeNone)).
-                  push(Tween.to(_button, 3, 0.1f).target(Scale + 0.05f, Scale + 0.05f).ease(TweenEquations.easeNone)).
-                  push(Tween.to(_button, 3, 0.1f).target(Scale, Scale).ease(TweenEquations.easeNone)).
+                  push(Tween.to(_button, TweenTexture2D.SCALE, 0.1f).target(Scale - 0.05f, Scale - 0.05f).ease(TweenEquations.easeNone)).
+                  push(Tween.to(_button, TweenTexture2D.SCALE, 0.1f).target(Scale + 0.05f, Scale + 0.05f).ease(TweenEquations.easeNone)).
+                  push(Tween.to(_button, TweenTexture2D.SCALE, 0.1f).target(Scale, Scale).ease(TweenEquations.easeNone)).
                   start(ScreenManager._instance.tweenManager).start(ScreenManager._instance.tweenManager).setCallback(complete);
         }
         public Vector2 GetScale() { return _button.getScale(); }

@@ -100,11 +100,11 @@ namespace Shared
 
                         Timeline.createSequence()
                                             .beginParallel()
-                                            .push(Tween.to(gift_open, 1, 1).target(Device_Width / 2, Device_Height / 2).ease(TweenEquations.easeNone))
-                                            .push(Tween.to(gift_open, 3, 1).target(1, 1).ease(TweenEquations.easeNone))
+                                            .push(Tween.to(gift_open, TweenTexture2D.POSITION, 1).target(Device_Width / 2, Device_Height / 2).ease(TweenEquations.easeNone))
+                                            .push(Tween.to(gift_open, TweenTexture2D.SCALE, 1).target(1, 1).ease(TweenEquations.easeNone))
                                             .end()
-                                            .push(Tween.to(gift_open, 4, 0.5f).target(15).ease(TweenEquations.easeNone))
-                                            .push(Tween.to(gift_open, 4, 0.5f).target(-15).ease(TweenEquations.easeNone).repeatYoyo(1000, 0))
+                                            .push(Tween.to(gift_open, SpriteAccessor.ROTATION, 0.5f).target(15).ease(TweenEquations.easeNone))
+                                            .push(Tween.to(gift_open, SpriteAccessor.ROTATION, 0.5f).target(-15).ease(TweenEquations.easeNone).repeatYoyo(1000, 0))
                                             .start(screenManager.tweenManager);
                     }
 

@@ -899,11 +899,11 @@ namespace Shared
         public void UpdateBall(TweenTexture2D _tween, Vector2 _target, bool isBaunceBack = false, bool isDialogBox = false)
         {
             if (isDialogBox)
-                Tween.to(_tween, 1, 0.5f).target(_target.X, _target.Y).ease(TweenEquations.easeOutBack).Delay(0).start(tweenManager);
+                Tween.to(_tween, TweenTexture2D.POSITION, 0.5f).target(_target.X, _target.Y).ease(TweenEquations.easeOutBack).Delay(0).start(tweenManager);
             else if (isBaunceBack)
-                Tween.to(_tween, 1, 0.3f).target(_target.X, _target.Y).ease(TweenEquations.easeOutBack).Delay(0).start(tweenManager);
+                Tween.to(_tween, TweenTexture2D.POSITION, 0.3f).target(_target.X, _target.Y).ease(TweenEquations.easeOutBack).Delay(0).start(tweenManager);
             else
-                Tween.to(_tween, 1, 0.1f).target(_target.X, _target.Y).ease(TweenEquations.easeNone).Delay(0).start(tweenManager);
+                Tween.to(_tween, TweenTexture2D.POSITION, 0.1f).target(_target.X, _target.Y).ease(TweenEquations.easeNone).Delay(0).start(tweenManager);
         }
 
         public void UpdateTween(TweenTexture2D _tweenObject, int _accessor, float duration, float TargetPosition, bool isNotRelativeTarget = false)
