@@ -62,15 +62,6 @@ namespace TweenAccesors
 
 		public const int TINT = 6;
 
-		private static Color getRawColor(TweenTexture2D tweenTexture2D)
-		{
-			float transparency = tweenTexture2D.getTransparency();
-			tweenTexture2D.setTransparency(1f);
-			Color color = tweenTexture2D.getColor();
-			tweenTexture2D.setTransparency(transparency);
-			return color;
-		}
-
 		public int getValues(IBaseAcessor _target, int tweenType, float[] returnValues)
 		{
 			TweenTexture2D tweenTexture2D = _target as TweenTexture2D;
@@ -99,7 +90,7 @@ namespace TweenAccesors
 			case TINT:
 				// Tint is tweened as three channel values from 0 to 255. Alpha is not part of this
 				// type.
-				Color rawTint = getRawColor(tweenTexture2D);
+				Color rawTint = tweenTexture2D.getRawColor();
 				returnValues[0] = (float)(int)rawTint.R;
 				returnValues[1] = (float)(int)rawTint.G;
 				returnValues[2] = (float)(int)rawTint.B;
@@ -132,14 +123,13 @@ namespace TweenAccesors
 				break;
 			case TINT:
 			{
-				// Starts from getColor and keeps the alpha as it is before transparency is
-				// applied. Only R, G and B take the new values, each truncated to a byte,
+				// Starts from the tint before transparency is applied, so its alpha stays as
+				// it is. Only R, G and B take the new values, each truncated to a byte,
 				// so 127.9 becomes 127.
-				Color tint = tweenTexture2D.getColor();
+				Color tint = tweenTexture2D.getRawColor();
 				tint.R = (byte)newValues[0];
 				tint.G = (byte)newValues[1];
 				tint.B = (byte)newValues[2];
-				tint.A = getRawColor(tweenTexture2D).A;
 				tweenTexture2D.setColor(tint);
 				break;
 			}
@@ -261,6 +251,11 @@ namespace TweenAccesors
 			// Every channel, alpha included, is scaled by transparency. For example, white at 0.5
 			// comes back with each channel about halved.
 			return _color * transparency;
+		}
+
+		public Color getRawColor()
+		{
+			return _color;
 		}
 
 		public void setPosition(float x, float y)
